@@ -1,0 +1,402 @@
+using System;
+using Android.Content;
+using Android.Widget;
+using Android.Views;
+using Syncfusion.SfDataGrid;
+using Syncfusion.Data.Extensions;
+using Android.Graphics;
+using Object = Java.Lang.Object;
+using TaldeRel.Data.Models;
+using TaldeRel.Data;
+using System.Linq;
+using Android.Views.InputMethods;
+using CyreTo.Data.Models;
+using CyreTo;
+
+namespace SampleDemo
+{
+    class RemarkCustomGridCell : GridCell
+    {
+        TextView editText;
+  
+        public RemarkCustomGridCell(Context ctxt)
+            : base(ctxt)
+        {
+            editText = new TextView(ctxt);
+            editText.TextChanged += editText_TextChanged;
+            editText.SetTextColor(Android.Graphics.Color.Black);
+            editText.SetBackgroundColor(Android.Graphics.Color.White);
+
+            editText.Click += EditText_Click;
+            this.CanRendererUnload = false;
+            editText.SetBackgroundResource(Resource.Drawable.textviewbackground);
+            this.AddView(editText);
+        }
+
+        private void EditText_FocusChange(object sender, View.FocusChangeEventArgs e)
+        {
+            if ((sender as EditText).HasFocus)
+            {
+                Android.App.AlertDialog.Builder alert = new Android.App.AlertDialog.Builder(Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity);
+                Android.Widget.EditText userInput = new Android.Widget.EditText(Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity);
+
+                userInput.SetScroller(new Scroller(Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity));
+                userInput.VerticalScrollBarEnabled = true;
+                userInput.SetLines(5);
+
+                string message = string.Empty;
+                userInput.Text = editText.Text;
+
+                alert.SetTitle(message);
+                alert.SetView(userInput);
+
+                alert.SetPositiveButton("موافق", (see, ess) =>
+                {
+                    editText.Text = userInput.Text;
+                });
+                alert.SetNegativeButton("الغاء", (afk, kfa) =>
+                {
+                });
+
+                alert.Show();
+                HideKeyboard(userInput);
+            }
+        }
+
+        private void EditText_Click(object sender, EventArgs e)
+        {
+            Android.App.AlertDialog.Builder alert = new Android.App.AlertDialog.Builder(Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity);
+                Android.Widget.EditText userInput = new Android.Widget.EditText(Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity);
+
+            userInput.SetScroller(new Scroller(Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity));
+            userInput.VerticalScrollBarEnabled = true;
+            userInput.SetLines(5);
+
+            string message = string.Empty;
+            userInput.Text = editText.Text;
+
+            alert.SetTitle(message);
+            alert.SetView(userInput);
+
+            alert.SetPositiveButton("موافق", (see, ess) =>
+            {
+                editText.Text = userInput.Text;
+            });
+            alert.SetNegativeButton("الغاء", (afk, kfa) =>
+            {
+            });
+
+            alert.Show();
+            HideKeyboard(userInput);
+        }
+
+
+        void editText_TextChanged(object sender, Android.Text.TextChangedEventArgs e)
+        {
+
+
+            if (DataColumn != null)
+            {
+                DBRepository repository = new DBRepository();
+                if(DataColumn.RowData.GetType() == typeof(ORDER_DETAILS) && !string.IsNullOrEmpty(e.Text.ToString()) )
+                {
+                        DataColumn.Renderer.DataGrid.View.GetItemProperties().SetValue(DataColumn.RowData, e.Text.ToString(), DataColumn.GridColumn.MappingName);
+                        ORDER_DETAILS invoiceReceiving = (DataColumn.RowData as ORDER_DETAILS);
+                        if(invoiceReceiving != null && !string.IsNullOrEmpty(editText.Text))
+                    {
+                        invoiceReceiving.REMARKS = editText.Text;
+                        repository.InsertUpdate(invoiceReceiving);
+                    }
+                }
+                if (DataColumn.RowData.GetType() == typeof(ROUTE_TRACKING_D) && !string.IsNullOrEmpty(e.Text.ToString()))
+                {
+                    DataColumn.Renderer.DataGrid.View.GetItemProperties().SetValue(DataColumn.RowData, e.Text.ToString(), DataColumn.GridColumn.MappingName);
+                    ROUTE_TRACKING_D invoiceReceiving = (DataColumn.RowData as ROUTE_TRACKING_D);
+                    if (invoiceReceiving != null && !string.IsNullOrEmpty(editText.Text))
+                    {
+                        invoiceReceiving.REMARKS = editText.Text;
+                        repository.InsertUpdate(invoiceReceiving);
+                    }
+                }
+
+            }
+        }
+
+        protected override void OnLayout(bool changed, int left, int top, int right, int bottom)
+        {
+            editText.Layout(0, 0, Width, Height);
+        }
+
+        protected override void OnDraw(Canvas canvas)
+        {
+            base.OnDraw(canvas);
+            if (DataColumn.RowData.GetType() == typeof(ORDER_DETAILS))
+            {
+                ORDER_DETAILS invoiceReceiving = (DataColumn.RowData as ORDER_DETAILS);
+                if (invoiceReceiving != null)
+                {
+                    DataColumn.CellValue = invoiceReceiving.REMARKS;
+                }
+            }
+            if (DataColumn.RowData.GetType() == typeof(ROUTE_TRACKING_D) )
+            {
+                ROUTE_TRACKING_D invoiceReceiving = (DataColumn.RowData as ROUTE_TRACKING_D);
+                if (invoiceReceiving != null)
+                {
+                    DataColumn.CellValue = invoiceReceiving.REMARKS;
+                }
+            }
+            if (DataColumn.CellValue != null && editText.Text != DataColumn.CellValue.ToString())
+                editText.Text = DataColumn.CellValue.ToString();
+
+
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            editText.TextChanged -= editText_TextChanged;
+            editText.Dispose();
+            editText = null;
+            base.Dispose(disposing);
+        }
+
+        void InputClicked(object sender, EventArgs e, TextView output, string input)
+        {
+                Android.App.AlertDialog.Builder alert = new Android.App.AlertDialog.Builder(Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity);
+                Android.Widget.EditText userInput = new Android.Widget.EditText(Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity);
+
+
+            string message = string.Empty;
+            userInput.Text = editText.Text;
+
+            alert.SetTitle(message);
+            alert.SetView(userInput);
+
+            alert.SetPositiveButton("موافق", (see, ess) =>
+            {
+                editText.Text = userInput.Text;
+                //Hide the keyboard
+                HideKeyboard(userInput);
+                });
+            alert.SetNegativeButton("الغاء", (afk, kfa) =>
+            {
+                HideKeyboard(userInput);
+            });
+
+            alert.Show();
+            ShowKeyboard(userInput);
+        }
+
+        private void ShowKeyboard(EditText userInput)
+        {
+            userInput.RequestFocus();
+            InputMethodManager imm = (InputMethodManager)Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity.GetSystemService(Context.InputMethodService);
+            imm.ToggleSoftInput(ShowFlags.Forced, HideSoftInputFlags.None);
+        }
+
+        private void HideKeyboard(EditText userInput)
+        {
+            InputMethodManager imm = (InputMethodManager)Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity.GetSystemService(Context.InputMethodService);
+            imm.HideSoftInputFromWindow(userInput.WindowToken, HideSoftInputFlags.None);
+        }
+    }
+
+    class QtyCustomGridCell : GridCell
+    {
+        TextView editText;
+        public QtyCustomGridCell(Context ctxt)
+            : base(ctxt)
+        {
+            editText = new TextView(Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity);
+            editText.TextChanged += editText_TextChanged;
+            editText.Click += EditText_Click;
+            editText.SetPadding(2, 0, 0, 0);
+            editText.Gravity = GravityFlags.Center;
+            this.CanRendererUnload = false;
+            editText.SetTextColor(Android.Graphics.Color.Black);
+            editText.SetBackgroundResource(Resource.Drawable.textviewbackground);
+            this.AddView(editText);
+        }
+        
+        private void EditText_FocusChange(object sender, View.FocusChangeEventArgs e)
+        {
+            
+            if ((sender as EditText).HasFocus)
+            {
+                Android.Widget.EditText userInput = new Android.Widget.EditText(Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity);
+
+                userInput.KeyListener = new DecimalKeyListener();
+                string message = string.Empty;
+                userInput.Text = editText.Text;
+                userInput.InputType = Android.Text.InputTypes.NumberFlagDecimal;
+                HideKeyboard(userInput);
+                userInput.KeyListener = new DecimalKeyListener();
+                Android.App.AlertDialog.Builder alert = new Android.App.AlertDialog.Builder(Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity);
+                alert.SetTitle(message);
+                alert.SetPositiveButton("موافق", (see, ess) =>
+                {
+                    editText.Text = userInput.Text;
+                });
+                alert.SetNegativeButton("الغاء", (afk, kfa) =>
+                {
+                });
+
+                alert.SetView(userInput);
+                alert.Show();
+            }
+        }
+
+        private void EditText_Click(object sender, EventArgs e)
+        {
+            Android.App.AlertDialog.Builder alert = new Android.App.AlertDialog.Builder(Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity);
+            Android.Widget.EditText userInput = new Android.Widget.EditText(Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity);
+            userInput.KeyListener = new DecimalKeyListener();
+
+            string message = string.Empty;
+            userInput.Text = editText.Text;
+            userInput.InputType = Android.Text.InputTypes.NumberFlagDecimal;
+
+            alert.SetTitle(message);
+            alert.SetView(userInput);
+
+            alert.SetPositiveButton("موافق", (see, ess) =>
+            {
+                editText.Text = userInput.Text;
+            });
+            alert.SetNegativeButton("الغاء", (afk, kfa) =>
+            {
+            });
+
+            alert.Show();
+            HideKeyboard(userInput);
+            userInput.KeyListener = new DecimalKeyListener();
+        }
+
+        void editText_TextChanged(object sender, Android.Text.TextChangedEventArgs e)
+        {
+
+            try
+            {
+                if (DataColumn != null)
+                {
+                    DBRepository repository = new DBRepository();
+                    if ( DataColumn.RowData.GetType() == typeof(INVENTORY_VOUCHER_D))
+                    {
+                        if (!string.IsNullOrEmpty(e.Text.ToString()))
+                        {
+                            DataColumn.Renderer.DataGrid.View.GetItemProperties().SetValue(DataColumn.RowData, double.Parse(e.Text.ToString()), DataColumn.GridColumn.MappingName);
+                            INVENTORY_VOUCHER_D invoiceReceiving = (DataColumn.RowData as INVENTORY_VOUCHER_D);
+                            if (invoiceReceiving != null && !string.IsNullOrEmpty(editText.Text))
+                            {
+                                invoiceReceiving.QTY = double.Parse(editText.Text);
+                                repository.InsertUpdate(invoiceReceiving);
+                            }
+                        }
+                        
+                    }
+                    else if (DataColumn.RowData.GetType() == typeof(ORDER_DETAILS))
+                    {
+                        if (!string.IsNullOrEmpty(e.Text.ToString()))
+                        {
+                            DataColumn.Renderer.DataGrid.View.GetItemProperties().SetValue(DataColumn.RowData, double.Parse(e.Text.ToString()), DataColumn.GridColumn.MappingName);
+                            ORDER_DETAILS invoiceReceiving = (DataColumn.RowData as ORDER_DETAILS);
+                            if (invoiceReceiving != null && !string.IsNullOrEmpty(editText.Text))
+                            {
+                                invoiceReceiving.QTY = double.Parse(editText.Text);
+                                repository.InsertUpdate(invoiceReceiving);
+                                var Order = repository.getOrderHeader().Where(x => x.ORDER_NO == invoiceReceiving.ORDER_NO && x.ORDER_TYPE == invoiceReceiving.ORDER_TYPE).FirstOrDefault();
+                                var sumTotal = repository.GetOrderDetails(Order).Sum(x => x.UPRICE * x.QTY);
+                                var totalorder = Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity.FindViewById<TextView>(Resource.Id.TotalAmount);
+                                totalorder.Text = $"المجموع الكلي = {Math.Round(sumTotal,2)}";
+                            }
+                        }
+                    }
+
+
+                }
+            }
+            catch (Exception )
+            {
+
+               
+            }
+        }
+
+        protected override void OnLayout(bool changed, int left, int top, int right, int bottom)
+        {
+            editText.Layout(0, 0, Width, Height);
+        }
+
+        protected override void OnDraw(Canvas canvas)
+        {
+            base.OnDraw(canvas);
+            if ( DataColumn.RowData.GetType() == typeof(INVENTORY_VOUCHER_D))
+            {
+                INVENTORY_VOUCHER_D invoiceReceiving = (DataColumn.RowData as INVENTORY_VOUCHER_D);
+                if (invoiceReceiving != null)
+                {
+                    DataColumn.CellValue = invoiceReceiving.QTY;
+                }
+            }
+            else if (DataColumn.RowData.GetType() == typeof(ORDER_DETAILS))
+            {
+                ORDER_DETAILS invoiceReceiving = (DataColumn.RowData as ORDER_DETAILS);
+                if (invoiceReceiving != null)
+                {
+                    DataColumn.CellValue = invoiceReceiving.QTY;
+                }
+            }
+            if (DataColumn.CellValue != null && editText.Text != DataColumn.CellValue.ToString())
+                editText.Text = DataColumn.CellValue.ToString();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            editText.TextChanged -= editText_TextChanged;
+            editText.Dispose();
+            editText = null;
+            base.Dispose(disposing);
+        }
+
+        void InputClicked(object sender, EventArgs e, TextView output, string input)
+        {
+
+            Android.App.AlertDialog.Builder alert = new Android.App.AlertDialog.Builder(Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity);
+            Android.Widget.EditText userInput = new Android.Widget.EditText(Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity);
+
+
+            string message = string.Empty;
+            userInput.Text = editText.Text;
+            userInput.InputType = Android.Text.InputTypes.NumberFlagDecimal;
+            alert.SetTitle(message);
+            alert.SetView(userInput);
+
+            alert.SetPositiveButton("موافق", (see, ess) =>
+            {
+                editText.Text = userInput.Text;
+                //Hide the keyboard
+                HideKeyboard(userInput);
+            });
+            alert.SetNegativeButton("الغاء", (afk, kfa) =>
+            {
+                HideKeyboard(userInput);
+            });
+
+            alert.Show();
+            ShowKeyboard(userInput);
+        }
+
+        private void ShowKeyboard(EditText userInput)
+        {
+            userInput.RequestFocus();
+            InputMethodManager imm = (InputMethodManager)Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity.GetSystemService(Context.InputMethodService);
+            imm.ToggleSoftInput(ShowFlags.Forced, HideSoftInputFlags.None);
+        }
+
+        private void HideKeyboard(EditText userInput)
+        {
+            InputMethodManager imm = (InputMethodManager)Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity.GetSystemService(Context.InputMethodService);
+            imm.HideSoftInputFromWindow(userInput.WindowToken, HideSoftInputFlags.None);
+        }
+    }
+}

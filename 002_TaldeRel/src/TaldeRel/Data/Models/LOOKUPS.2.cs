@@ -1,0 +1,11 @@
+namespace TaldeRel.Data.Models
+{
+    /// <summary>
+    /// A lookup entry is a description grouped by a TYPE code.
+    /// </summary>
+    public class LOOKUPS
+    {
+        public string TYPE { get; set; }
+        public string DESCP { get; set; }
+    }
+}
