@@ -3,6 +3,36 @@ using Android.Runtime;
 
 namespace Zebra.Sdk.Device {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.zebra.sdk.device']/interface[@name='Device']"
+	[Register ("com/zebra/sdk/device/Device", "", "Zebra.Sdk.Device.IDeviceInvoker")]
+	public partial interface IDevice : IJavaObject {
+		global::System.Collections.Generic.IDictionary<string, string>? AllSettingValues { get; }
+
+		global::System.Collections.Generic.IDictionary<string, global::Zebra.Sdk.Settings.Setting?>? AllSettings { get; }
+
+		global::System.Collections.Generic.ICollection<string?>? AvailableSettings { get; }
+
+		string? GetSettingRange (string? p0);
+
+		string? GetSettingType (string? p0);
+
+		string? GetSettingValue (string? p0);
+
+		global::System.Collections.Generic.IDictionary<string, string>? GetSettingsValues (global::System.Collections.Generic.IList<string?>? p0);
+
+		bool IsSettingReadOnly (string? p0);
+
+		bool IsSettingValid (string? p0, string? p1);
+
+		bool IsSettingWriteOnly (string? p0);
+
+		global::System.Collections.Generic.IDictionary<string, string>? ProcessSettingsViaMap (global::System.Collections.Generic.IDictionary<string, string>? p0);
+
+		void SetSetting (string? p0, string? p1);
+
+		void SetSettings (global::System.Collections.Generic.IDictionary<string, string>? p0);
+	}
+
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.zebra.sdk.device']/interface[@name='Device']"
 	[global::Android.Runtime.Register ("com/zebra/sdk/device/Device", DoNotGenerateAcw=true)]
 	internal class IDeviceInvoker : global::Java.Lang.Object, global::Zebra.Sdk.Device.IDevice {
 		/// <summary>

@@ -1,0 +1,21 @@
+// Stand-in for Android.Hardware.Usb.UsbDevice: one attached USB device.
+using Android.OS;
+
+namespace Android.Hardware.Usb
+{
+    public partial class UsbDevice : Java.Lang.Object, IParcelable
+    {
+        internal UsbDevice(string deviceName, int vendorId, int productId)
+        {
+            DeviceName = deviceName;
+            VendorId = vendorId;
+            ProductId = productId;
+        }
+
+        public string DeviceName { get; }
+
+        public int VendorId { get; }
+
+        public int ProductId { get; }
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for Android.Views.Window: the window of an activity or a dialog.
+namespace Android.Views
+{
+    public partial class Window : Java.Lang.Object
+    {
+        public SoftInput SoftInputMode { get; private set; }
+
+        public void SetSoftInputMode(SoftInput mode)
+        {
+            SoftInputMode = mode;
+        }
+    }
+}

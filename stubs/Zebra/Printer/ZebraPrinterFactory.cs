@@ -1,0 +1,74 @@
+// Stand-in for the printer SDK's printer factory, printer, language and status (Zebra.Sdk.Printer).
+using System;
+using Zebra.Sdk.Comm;
+
+namespace Zebra.Sdk.Printer
+{
+    public interface IZebraPrinter
+    {
+        IConnection Connection { get; }
+
+        PrinterLanguage PrinterControlLanguage { get; }
+
+        PrinterStatus CurrentStatus { get; }
+    }
+
+    public static class ZebraPrinterFactory
+    {
+        public static IZebraPrinter GetInstance(IConnection connection)
+        {
+            return new ZebraPrinter(PrinterLanguage.ValueOf(((PrinterConnection)connection).Device.Language), connection);
+        }
+
+        public static IZebraPrinter GetInstance(PrinterLanguage language, IConnection connection)
+        {
+            return new ZebraPrinter(language, connection);
+        }
+    }
+
+    public sealed class PrinterLanguage
+    {
+        public static readonly PrinterLanguage Zpl = new PrinterLanguage("ZPL");
+        public static readonly PrinterLanguage Cpcl = new PrinterLanguage("CPCL");
+        public static readonly PrinterLanguage Line_Print = new PrinterLanguage("LINE_PRINT");
+
+        private readonly string name;
+
+        private PrinterLanguage(string name)
+        {
+            this.name = name;
+        }
+
+        public static PrinterLanguage ValueOf(string name)
+        {
+            foreach (PrinterLanguage language in new[] { Zpl, Cpcl, Line_Print })
+            {
+                if (string.Equals(language.name, name, StringComparison.OrdinalIgnoreCase))
+                {
+                    return language;
+                }
+            }
+            throw new ArgumentException("No printer language " + name);
+        }
+
+        public override string ToString()
+        {
+            return name;
+        }
+    }
+
+    public class PrinterStatus
+    {
+        private readonly string status;
+
+        internal PrinterStatus(string status)
+        {
+            this.status = status.ToLowerInvariant();
+        }
+
+        public bool IsReadyToPrint => !(status.Contains("paper out") || status.Contains("paused") || status.Contains("head open"));
+
+        // The stand-in printer takes each format off its receive buffer as it arrives.
+        public int NumberOfFormatsInReceiveBuffer => 0;
+    }
+}
