@@ -14,11 +14,7 @@ using Android.Views;
 using Android.Widget;
 using Android;
 using TaldeRel.Data.Models;
-using Android.Support.V4.Content;
 using Android.Support.V4.App;
-using ZXing.Net.Mobile.Android;
-using ZXing.Mobile;
-using ZXing;
 using Newtonsoft.Json;
 using Android.Preferences;
 using TaldeRel.Models;
@@ -56,7 +52,7 @@ namespace CyreTo
             {
                 toolbar.InflateMenu(Resource.Menu.menu_more_apps);
                 ID = Intent.GetStringExtra("accountID");
-                balance = Intent.GetDoubleExtra("accountBalance", 0);
+                this.balance = Intent.GetDoubleExtra("accountBalance", 0);
                 accName = Intent.GetStringExtra("accountNAME");
                 Kind = Intent.GetIntExtra("accountKIND", 0);
                 currency = Intent.GetStringExtra("accountCurrency");

@@ -8,7 +8,6 @@ using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
 using Java.Lang;
-using CyreTo.Data.Repository;
 using CyreTo.Data;
 
 namespace CyreTo

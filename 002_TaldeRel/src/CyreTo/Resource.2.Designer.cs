@@ -10,7 +10,7 @@ namespace CyreTo
 	public partial class Resource
 	{
 		
-		public class Id
+		public partial class Id
 		{
 			
 			public const int Content = 2131558470;

@@ -11,6 +11,7 @@ using Plugin.CurrentActivity;
 using Syncfusion.Data.Extensions;
 using Syncfusion.SfDataGrid;
 using TaldeRel.Data.Models;
+using CyreTo;
 
 namespace SampleDemo
 {

@@ -15,7 +15,6 @@ using Syncfusion.SfDataGrid;
 using Syncfusion.Data.Extensions;
 using Android.Text.Method;
 using Java.Lang;
-using Android.Text.Style;
 using System.Linq;
 using TaldeRel.Data.Models;
 

@@ -12,6 +12,7 @@ using Plugin.CurrentActivity;
 using Syncfusion.Data.Extensions;
 using Syncfusion.SfDataGrid;
 using TaldeRel.Data.Models;
+using CyreTo;
 
 namespace SampleDemo
 {
@@ -36,7 +37,7 @@ namespace SampleDemo
             this.editText.Click += EditText_Click;
             this.editText.SetPadding(2, 0, 0, 0);
             this.editText.Gravity = GravityFlags.Center;
-            CanRendererUnload = false;
+            CanRenderUnLoad = false;
             this.AddView(editText);
         }
         private void EditText_FocusChange(object sender, View.FocusChangeEventArgs e)

@@ -15,7 +15,6 @@ using Syncfusion.Data.Extensions;
 using Android.Text;
 using Java.Lang;
 using Android.Text.Method;
-using Android.Text.Style;
 using System.Linq;
 using Android.Views.InputMethods;
 
@@ -46,7 +45,7 @@ namespace SampleDemo
             editText.Gravity = GravityFlags.Center;
             // Set to false so the grid keeps this cell's renderer loaded and the TextView keeps
             // its handlers.
-            CanRendererUnload = false;
+            CanRenderUnLoad = false;
             this.AddView(editText);
         }
 

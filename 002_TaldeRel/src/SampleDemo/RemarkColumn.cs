@@ -28,7 +28,7 @@ namespace SampleDemo
             editText.SetBackgroundColor(Android.Graphics.Color.White);
 
             editText.Click += EditText_Click;
-            this.CanRendererUnload = false;
+            this.CanRenderUnLoad = false;
             editText.SetBackgroundResource(Resource.Drawable.textviewbackground);
             this.AddView(editText);
         }
@@ -212,7 +212,7 @@ namespace SampleDemo
             editText.Click += EditText_Click;
             editText.SetPadding(2, 0, 0, 0);
             editText.Gravity = GravityFlags.Center;
-            this.CanRendererUnload = false;
+            this.CanRenderUnLoad = false;
             editText.SetTextColor(Android.Graphics.Color.Black);
             editText.SetBackgroundResource(Resource.Drawable.textviewbackground);
             this.AddView(editText);

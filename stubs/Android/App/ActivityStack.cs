@@ -44,6 +44,20 @@ namespace Android.App
             return manifest != null && (manifest.ConfigurationChanges & ConfigChanges.Orientation) != 0;
         }
 
+        internal static void Reset()
+        {
+            pending.Clear();
+            foreach (Activity a in Activities.AsEnumerable().Reverse().ToList())
+                Destroy(a);
+            foreach (Dialog dialog in Dialog.Showing.ToList())
+                dialog.Dismiss();
+            lock (Widget.Toast.Shown)
+                Widget.Toast.Shown.Clear();
+            Views.InputMethods.InputMethodManager.Instance.HideSoftInputFromWindow(null, 0);
+            Locations.LocationManager.HostLocation = null;
+            DeviceOrientation = Orientation.Portrait;
+        }
+
         internal static void Start(Intent intent)
         {
             pending.Enqueue(() => Launch(intent));

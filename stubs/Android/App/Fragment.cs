@@ -19,10 +19,8 @@ namespace Android.App
     {
         public Activity Activity { get; internal set; }
         public Bundle Arguments { get; set; }
-        public Context Context => Activity;
         public Resources Resources => Activity.Resources;
         public View View { get; internal set; }
-        public string Tag { get; internal set; }
 
         public virtual void OnCreate(Bundle savedInstanceState)
         {
@@ -47,11 +45,9 @@ namespace Android.App
         int theme;
 
         public Dialog Dialog { get; private set; }
-        public DialogFragmentStyle Style { get; private set; }
 
         public void SetStyle(DialogFragmentStyle style, int theme)
         {
-            Style = style;
             this.theme = theme;
         }
 
@@ -63,7 +59,6 @@ namespace Android.App
         public void Show(FragmentManager manager, string tag)
         {
             Activity = manager.Activity;
-            Tag = tag;
             OnCreate(null);
             Dialog = OnCreateDialog(null);
             Dialog.DismissEvent += (sender, e) => Closed();

@@ -2,7 +2,6 @@
 using System;
 using Android.App;
 using Android.Content.Res;
-using Android.Views;
 using Android.Views.InputMethods;
 
 namespace Android.Content
@@ -10,7 +9,6 @@ namespace Android.Content
     public abstract partial class Context : Java.Lang.Object
     {
         public const string InputMethodService = "input_method";
-        public const string LayoutInflaterService = "layout_inflater";
 
         public virtual Resources Resources => Resources.Instance;
 
@@ -30,8 +28,6 @@ namespace Android.Content
         {
             if (name == InputMethodService)
                 service = InputMethodManager.Instance;
-            else if (name == LayoutInflaterService)
-                service = LayoutInflater.From(this);
         }
     }
 

@@ -11,11 +11,9 @@ namespace Android.Content
 {
     public interface ISharedPreferences
     {
-        bool Contains(string key);
         string GetString(string key, string defValue);
         int GetInt(string key, int defValue);
         long GetLong(string key, long defValue);
-        bool GetBoolean(string key, bool defValue);
         ISharedPreferencesEditor Edit();
     }
 
@@ -24,11 +22,7 @@ namespace Android.Content
         ISharedPreferencesEditor PutString(string key, string value);
         ISharedPreferencesEditor PutInt(string key, int value);
         ISharedPreferencesEditor PutLong(string key, long value);
-        ISharedPreferencesEditor PutBoolean(string key, bool value);
-        ISharedPreferencesEditor Remove(string key);
-        ISharedPreferencesEditor Clear();
         bool Commit();
-        void Apply();
     }
 
     internal class SharedPreferences : ISharedPreferences
@@ -44,23 +38,9 @@ namespace Android.Content
                 return;
             foreach (XElement e in XDocument.Load(path).Root.Elements())
             {
-                string key = (string)e.Attribute("name");
                 string value = (string)e.Attribute("value");
-                switch (e.Name.LocalName)
-                {
-                    case "string":
-                        values[key] = e.Value;
-                        break;
-                    case "int":
-                        values[key] = int.Parse(value, CultureInfo.InvariantCulture);
-                        break;
-                    case "long":
-                        values[key] = long.Parse(value, CultureInfo.InvariantCulture);
-                        break;
-                    case "boolean":
-                        values[key] = bool.Parse(value);
-                        break;
-                }
+                values[(string)e.Attribute("name")] = e.Name.LocalName == "int" ? int.Parse(value, CultureInfo.InvariantCulture)
+                    : e.Name.LocalName == "long" ? long.Parse(value, CultureInfo.InvariantCulture) : (object)e.Value;
             }
         }
 
@@ -74,12 +54,6 @@ namespace Android.Content
                     open[path] = prefs = new SharedPreferences(path);
                 return prefs;
             }
-        }
-
-        public bool Contains(string key)
-        {
-            lock (values)
-                return values.ContainsKey(key);
         }
 
         T Get<T>(string key, T defValue)
@@ -98,28 +72,21 @@ namespace Android.Content
         public string GetString(string key, string defValue) => Get(key, defValue);
         public int GetInt(string key, int defValue) => Get(key, defValue);
         public long GetLong(string key, long defValue) => Get(key, defValue);
-        public bool GetBoolean(string key, bool defValue) => Get(key, defValue);
 
         public ISharedPreferencesEditor Edit()
         {
             return new Editor(this);
         }
 
-        void Save(Dictionary<string, object> changes, bool clear)
+        void Save(Dictionary<string, object> changes)
         {
             lock (values)
             {
-                if (clear)
-                    values.Clear();
                 foreach (var change in changes)
-                    if (change.Value == null)
-                        values.Remove(change.Key);
-                    else
-                        values[change.Key] = change.Value;
+                    values[change.Key] = change.Value;
                 XElement map = new XElement("map", values.Select(p => p.Value is string
                     ? new XElement("string", new XAttribute("name", p.Key), p.Value)
-                    : new XElement(p.Value is bool ? "boolean" : p.Value.GetType() == typeof(int) ? "int" : "long",
-                        new XAttribute("name", p.Key), new XAttribute("value", Convert.ToString(p.Value, CultureInfo.InvariantCulture).ToLowerInvariant()))));
+                    : new XElement(p.Value is int ? "int" : "long", new XAttribute("name", p.Key), new XAttribute("value", p.Value))));
                 Directory.CreateDirectory(Path.GetDirectoryName(path));
                 new XDocument(map).Save(path);
             }
@@ -129,7 +96,6 @@ namespace Android.Content
         {
             readonly SharedPreferences prefs;
             readonly Dictionary<string, object> changes = new Dictionary<string, object>();
-            bool clear;
 
             internal Editor(SharedPreferences prefs)
             {
@@ -145,24 +111,11 @@ namespace Android.Content
             public ISharedPreferencesEditor PutString(string key, string value) => Put(key, value);
             public ISharedPreferencesEditor PutInt(string key, int value) => Put(key, value);
             public ISharedPreferencesEditor PutLong(string key, long value) => Put(key, value);
-            public ISharedPreferencesEditor PutBoolean(string key, bool value) => Put(key, value);
-            public ISharedPreferencesEditor Remove(string key) => Put(key, null);
-
-            public ISharedPreferencesEditor Clear()
-            {
-                clear = true;
-                return this;
-            }
 
             public bool Commit()
             {
-                prefs.Save(changes, clear);
+                prefs.Save(changes);
                 return true;
-            }
-
-            public void Apply()
-            {
-                Commit();
             }
         }
     }

@@ -14,7 +14,6 @@ namespace Android.Graphics
         public static Color White => new Color(unchecked((int)0xFFFFFFFF));
         public static Color Red => new Color(unchecked((int)0xFFFF0000));
         public static Color Green => new Color(unchecked((int)0xFF00FF00));
-        public static Color Transparent => new Color(0);
 
         public byte A => (byte)(argb >> 24);
         public byte R => (byte)(argb >> 16);

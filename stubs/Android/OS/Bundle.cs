@@ -7,11 +7,6 @@ namespace Android.OS
     {
         readonly Dictionary<string, object> values = new Dictionary<string, object>();
 
-        public bool ContainsKey(string key)
-        {
-            return values.ContainsKey(key);
-        }
-
         public void PutString(string key, string value)
         {
             values[key] = value;

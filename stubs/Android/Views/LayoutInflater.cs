@@ -6,7 +6,6 @@ using System.Xml.Linq;
 using Android.Content;
 using Android.Content.Res;
 using Android.Util;
-using Android.Widget;
 
 namespace Android.Views
 {
@@ -76,12 +75,6 @@ namespace Android.Views
                     break;
             }
             view.ContentDescription = ResourceFiles.Attr(element, "contentDescription");
-            TextView text = view as TextView;
-            if (text != null)
-            {
-                text.Text = ResourceFiles.Attr(element, "text") ?? "";
-                text.Hint = ResourceFiles.Attr(element, "hint");
-            }
             ViewGroup group = view as ViewGroup;
             foreach (XElement child in element.Elements())
             {

@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using Android.Content;
+using Android.Content.Res;
 using Android.Graphics;
 using Android.Text;
 using Android.Text.Method;
@@ -20,6 +21,8 @@ namespace Android.Widget
 
         public TextView(Context context, IAttributeSet attrs) : base(context, attrs)
         {
+            text = attrs?.GetAttributeValue(ResourceFiles.AndroidNs, "text") ?? "";
+            Hint = attrs?.GetAttributeValue(ResourceFiles.AndroidNs, "hint");
         }
 
         public event EventHandler<TextChangedEventArgs> TextChanged;

@@ -1,6 +1,6 @@
 namespace TaldeRel.Data.Models
 {
-    public   class ACTIVITIES
+    public partial class ACTIVITIES
     {
         public int ACTIVITY_NO { get; set; }
         public string ACTIVITY { get; set; }

@@ -8,7 +8,7 @@ namespace TaldeRel.Data.Models
     /// key are unavailable.
     /// </summary>
     [Table("ACTIVITIES")]
-    public class ACTIVITIES
+    public partial class ACTIVITIES
     {
         public Guid Oid { set; get; }
         public long SERIAL_NO { set; get; }

@@ -6,7 +6,7 @@ namespace TaldeRel.Data.Models
     /// <summary>
     /// The constructor fills Counters so the collection is never null on a new item.
     /// </summary>
-    public class ITEM
+    public partial class ITEM
     {
         public ITEM()
         {
@@ -14,16 +14,16 @@ namespace TaldeRel.Data.Models
         }
 
         public int ItemKey { get; set; }
-        public string Name { get; set; }
-        public string Id { get; set; }
         /// <summary>
         /// Qty and Price are decimal so money and amounts avoid floating rounding.
         /// </summary>
         public decimal Qty { get; set; }
         public decimal Price { get; set; }
+        [Ignore]
         public string BarCode { get; set; }
         public string GenericId { get; set; }
 
+        [Ignore]
         public virtual ICollection<Counters> Counters { get; set; }
     }
 }

@@ -10,7 +10,7 @@ namespace TaldeRel.Data.Models
     /// Oid is the local key; ID is the item code shared with ITEM_BARCODES.ID.
     /// </summary>
     [Table("ITEM")]
-    public class ITEM
+    public partial class ITEM
     {
         [PrimaryKey]
         public Guid Oid { set; get; }

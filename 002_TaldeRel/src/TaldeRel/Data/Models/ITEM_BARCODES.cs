@@ -7,7 +7,7 @@ namespace TaldeRel.Data.Models
     /// One item code may appear in several rows, one per barcode.
     /// </summary>
     [Table("ITEM_BARCODES")]
-    public class ITEM_BARCODES
+    public partial class ITEM_BARCODES
     {
 
         [PrimaryKey]

@@ -9,7 +9,7 @@ namespace TaldeRel.Data.Models
     /// ITEM_NO.
     /// </summary>
     [Table("LOOKUPS")]
-    public class LOOKUPS
+    public partial class LOOKUPS
     {
         public Guid Oid { set; get; }
         public long? TABLE_NO { set; get; }

@@ -129,7 +129,6 @@ namespace Android.Support.V7.Widget
 
             public View ItemView { get; private set; }
             public int Position { get; internal set; }
-            public int AdapterPosition => Position;
         }
 
         public abstract partial class LayoutManager : Java.Lang.Object
@@ -137,16 +136,9 @@ namespace Android.Support.V7.Widget
         }
     }
 
-    public partial class LinearLayoutManager : RecyclerView.LayoutManager
+    public partial class GridLayoutManager : RecyclerView.LayoutManager
     {
-        public LinearLayoutManager(Context context)
-        {
-        }
-    }
-
-    public partial class GridLayoutManager : LinearLayoutManager
-    {
-        public GridLayoutManager(Context context, int spanCount) : base(context)
+        public GridLayoutManager(Context context, int spanCount)
         {
             SpanCount = spanCount;
         }

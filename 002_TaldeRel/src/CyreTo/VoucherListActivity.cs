@@ -1,0 +1,79 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Preferences;
+using Android.Views;
+using CyreTo.Data.Models;
+using Newtonsoft.Json;
+using Syncfusion.SfDataGrid;
+using TaldeRel.Data;
+using TaldeRel.Data.Models;
+
+namespace CyreTo
+{
+    /// <summary>
+    /// The inventory vouchers of one kind ("kind" extra: 1 or 2), those marked deleted left out;
+    /// a tapped voucher opens its lines, and the menu starts a new voucher of the kind.
+    /// </summary>
+    [Activity(Label = "سندات المخزون")]
+    public class VoucherListActivity : GridBaseActivity
+    {
+        DBRepository dbr;
+        int kind;
+
+        protected override DataGridStyle GridTheme
+        {
+            get { return new DatagridStyle.LightGreen(); }
+        }
+
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+            kind = Intent.GetIntExtra("kind", 1);
+            if (!createListScreen(Resource.Layout.VoucherList, kind == 2 ? "سندات الاخراج" : "سندات الادخال"))
+                return;
+            dbr = new DBRepository();
+            dataGrid.Columns.Add(createGridTextColumn("VOUCHER_NO", "رقم السند"));
+            dataGrid.Columns.Add(createGridTextColumn("VOUCHER_DATE", "التاريخ", "d"));
+            dataGrid.Columns.Add(createGridTextColumn("REMARKS", "ملاحظات"));
+            dataGrid.ItemsSource = Rows("");
+        }
+
+        protected override IEnumerable Rows(string search)
+        {
+            List<INVENTORY_VOUCHER_H> vouchers = dbr.getVohcer() ?? new List<INVENTORY_VOUCHER_H>();
+            return vouchers.Where(v => v.KIND == kind && !v.deleteFlag && Matches(search, v.VOUCHER_NO, v.REMARKS)).OrderBy(v => v.VOUCHER_NO).ToList();
+        }
+
+        protected override void OnRowTapped(object row)
+        {
+            Intent intent = new Intent(this, typeof(NewInventoryVoucherActivity));
+            intent.PutExtra("Inventory_Voucher", JsonConvert.SerializeObject(row));
+            StartActivity(intent);
+        }
+
+        public override bool OnCreateOptionsMenu(IMenu menu)
+        {
+            MenuInflater.Inflate(Resource.Menu.inventory_list_menu, menu);
+            return true;
+        }
+
+        public override bool OnOptionsItemSelected(IMenuItem item)
+        {
+            if (item.ItemId != Resource.Id.menu_new)
+                return base.OnOptionsItemSelected(item);
+            // Each kind numbers its vouchers with its own serial in the settings.
+            Setting setting = dbr.getSetting();
+            long voucherNo = kind == 2 ? ++setting.SerialInventoryVoucherType2 : ++setting.SerialInventoryVoucher;
+            dbr.InsertUpdate(setting);
+            INVENTORY_VOUCHER_H voucher = new INVENTORY_VOUCHER_H { Oid = Guid.NewGuid(), FILE_NO = setting.FILE_NO, VOUCHER_NO = voucherNo, KIND = kind, VOUCHER_DATE = DateTime.Now };
+            dbr.InsertUpdate(voucher);
+            OnRowTapped(voucher);
+            return true;
+        }
+    }
+}
