@@ -372,25 +372,25 @@ public class PrintAPI
                         {
                             if (msg[i] == 'ا')
                             {
-                                result = result + "_EF_BB_BB";
+                                result = result + (i >= 2 && canBeConnected(msg[i - 2]) ? "_EF_BB_BC" : "_EF_BB_BB");
                                 i--;
                                 continue;
                             }
                             else if (msg[i] == 'أ')
                             {
-                                result = result + "_EF_BB_B7";
+                                result = result + (i >= 2 && canBeConnected(msg[i - 2]) ? "_EF_BB_B8" : "_EF_BB_B7");
                                 i--;
                                 continue;
                             }
                             else if (msg[i] == 'آ')
                             {
-                                result = result + "_EF_BB_B5";
+                                result = result + (i >= 2 && canBeConnected(msg[i - 2]) ? "_EF_BB_B6" : "_EF_BB_B5");
                                 i--;
                                 continue;
                             }
                             else if (msg[i] == 'إ')
                             {
-                                result = result + "_EF_BB_B9";
+                                result = result + (i >= 2 && canBeConnected(msg[i - 2]) ? "_EF_BB_BA" : "_EF_BB_B9");
                                 i--;
                                 continue;
                             }
@@ -417,8 +417,8 @@ public class PrintAPI
 
     /// <summary>
     /// Picks a letter's form: initial if it joins forward but the previous letter does not, medial
-    /// if both join, final if the previous joins and the next does not, else unconnected. A space
-    /// counts as a break on either side.
+    /// if both join, final if the previous joins and the letter or the next does not, else
+    /// unconnected. A space counts as a break on either side.
     /// </summary>
     public Shape getShape(char x, char prev, char next)
     {
@@ -439,7 +439,7 @@ public class PrintAPI
         }
 
 
-        if (canBeConnected(prev) && (!canBeConnected(next) || next == ' '))
+        if (canBeConnected(prev) && (!canBeConnected(x) || !canBeConnected(next) || next == ' '))
         {
             return Shape.Final;
         }

@@ -59,6 +59,7 @@ namespace CyreTo
 
         void Upload(DBRepository dbr, long deviceNo)
         {
+            List<ORDER_DETAILS> serverLines = Wait(() => manager.getOrderDetails()) ?? new List<ORDER_DETAILS>();
             foreach (ORDER_HEADER order in dbr.getOrderHeader().Where(o => o.DeviceNo == deviceNo))
             {
                 List<ORDER_DETAILS> details = dbr.GetOrderDetails(order) ?? new List<ORDER_DETAILS>();
@@ -70,6 +71,10 @@ namespace CyreTo
                 }
                 Sent(Wait(() => manager.UploadOrder(order)));
                 details.ForEach(d => Sent(Wait(() => manager.UploadOrderDetail(d))));
+                // A line deleted on the phone is deleted on the server too, or the download would
+                // bring it back.
+                serverLines.Where(s => s.ORDER_NO == order.ORDER_NO && s.ORDER_TYPE == order.ORDER_TYPE && !details.Any(d => d.Oid == s.Oid)).ToList()
+                    .ForEach(s => Wait(() => manager.deleteORderDetail(s)));
             }
             foreach (NOTES_HEADER note in dbr.getNotesHeader().Where(n => n.DeviceNo == deviceNo))
             {

@@ -45,8 +45,10 @@ namespace CyreTo
             section(Resource.Id.imageNote, phone.ReceiptVoucher1 || phone.ReceiptVoucher2, typeof(NoteHeaderListActivity), null);
             section(Resource.Id.imageInv, phone.InventoryVoucher, typeof(VoucherListActivity), i => i.PutExtra("kind", 1));
             section(Resource.Id.imageBarcode, phone.InventoryVoucher, typeof(VoucherListActivity), i => i.PutExtra("kind", 2));
+            section(Resource.Id.imageRoute, phone.RouteTracking, typeof(RouteActivity), null);
             section(Resource.Id.imageChequeOut, phone.ChequesIn || phone.ChequesOut, typeof(ChequesArchiveActivity), null);
             section(Resource.Id.imageArchive, phone.Orders || phone.InventoryVoucher || phone.ReceiptVoucher1, typeof(ArchiveActivity), null);
+            section(Resource.Id.imageSettings, true, typeof(SettingsActivity), null);
             FindViewById<Button>(Resource.Id.btnDownload).Click += BtnDownload_Click;
             showLastSync();
         }

@@ -13,9 +13,9 @@ using TaldeRel.Data.Models;
 namespace CyreTo
 {
     /// <summary>
-    /// The lines of the inventory voucher passed as JSON in "Inventory_Voucher", with quantity,
-    /// price, expiry date and delete cells; a line is added by item code, catalogue number or
-    /// barcode.
+    /// The lines of the inventory voucher passed as JSON in "Inventory_Voucher", or of a new one
+    /// of the "kind" extra when none is passed, with quantity, price, expiry date and delete
+    /// cells; a line is added by item code, catalogue number or barcode.
     /// </summary>
     [Activity(Label = "سند مخزون")]
     public class NewInventoryVoucherActivity : GridBaseActivity
@@ -32,15 +32,17 @@ namespace CyreTo
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
-            voucher = JsonConvert.DeserializeObject<INVENTORY_VOUCHER_H>(Intent.GetStringExtra("Inventory_Voucher") ?? "");
+            if (!createListScreen(Resource.Layout.Inventory_Voucher, ""))
+                return;
+            dbr = new DBRepository();
+            string json = Intent.GetStringExtra("Inventory_Voucher");
+            voucher = json == null ? newVoucher(Intent.GetIntExtra("kind", 1)) : JsonConvert.DeserializeObject<INVENTORY_VOUCHER_H>(json);
             if (voucher == null)
             {
                 Finish();
                 return;
             }
-            if (!createListScreen(Resource.Layout.Inventory_Voucher, "سند رقم " + voucher.VOUCHER_NO + " - " + voucher.VOUCHER_DATE.ToString("dd/MM/yyyy")))
-                return;
-            dbr = new DBRepository();
+            FindViewById<TextView>(Resource.Id.txtViewActivityTitle).Text = "سند رقم " + voucher.VOUCHER_NO + " - " + voucher.VOUCHER_DATE.ToString("dd/MM/yyyy");
             dataGrid.Columns.Add(createGridTextColumn("ITEM_NO", "رقم الصنف"));
             dataGrid.Columns.Add(createGridTextColumn("ITEM_NAME", "الصنف"));
             dataGrid.Columns.Add(cellColumn("QTY", "الكمية", typeof(SampleDemo.QtyCustomGridCell)));
@@ -50,6 +52,21 @@ namespace CyreTo
             dataGrid.ItemsSource = lines();
             editBarcode = FindViewById<EditText>(Resource.Id.editBarcode);
             FindViewById<Button>(Resource.Id.btnOk).Click += BtnOk_Click;
+        }
+
+        /// <summary>
+        /// Each kind numbers its vouchers with its own serial in the settings. The new voucher is
+        /// put into the intent, so a recreated screen reopens it instead of numbering another.
+        /// </summary>
+        INVENTORY_VOUCHER_H newVoucher(int kind)
+        {
+            Setting setting = dbr.getSetting();
+            long voucherNo = kind == 2 ? ++setting.SerialInventoryVoucherType2 : ++setting.SerialInventoryVoucher;
+            dbr.InsertUpdate(setting);
+            INVENTORY_VOUCHER_H created = new INVENTORY_VOUCHER_H { Oid = Guid.NewGuid(), FILE_NO = setting.FILE_NO, VOUCHER_NO = voucherNo, KIND = kind, VOUCHER_DATE = DateTime.Now };
+            dbr.InsertUpdate(created);
+            Intent.PutExtra("Inventory_Voucher", JsonConvert.SerializeObject(created));
+            return created;
         }
 
         GridTextColumn cellColumn(string mappingName, string headerText, Type cellType)

@@ -1,17 +1,14 @@
-using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using Android.App;
 using Android.Content;
 using Android.OS;
-using Android.Preferences;
 using Android.Views;
 using CyreTo.Data.Models;
 using Newtonsoft.Json;
 using Syncfusion.SfDataGrid;
 using TaldeRel.Data;
-using TaldeRel.Data.Models;
 
 namespace CyreTo
 {
@@ -66,13 +63,9 @@ namespace CyreTo
         {
             if (item.ItemId != Resource.Id.menu_new)
                 return base.OnOptionsItemSelected(item);
-            // Each kind numbers its vouchers with its own serial in the settings.
-            Setting setting = dbr.getSetting();
-            long voucherNo = kind == 2 ? ++setting.SerialInventoryVoucherType2 : ++setting.SerialInventoryVoucher;
-            dbr.InsertUpdate(setting);
-            INVENTORY_VOUCHER_H voucher = new INVENTORY_VOUCHER_H { Oid = Guid.NewGuid(), FILE_NO = setting.FILE_NO, VOUCHER_NO = voucherNo, KIND = kind, VOUCHER_DATE = DateTime.Now };
-            dbr.InsertUpdate(voucher);
-            OnRowTapped(voucher);
+            Intent intent = new Intent(this, typeof(NewInventoryVoucherActivity));
+            intent.PutExtra("kind", kind);
+            StartActivity(intent);
             return true;
         }
     }

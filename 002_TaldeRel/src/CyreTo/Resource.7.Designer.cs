@@ -1,0 +1,10 @@
+namespace CyreTo
+{
+	public partial class Resource
+	{
+		public partial class Id
+		{
+			public const int editPrinter = 2131559107;
+		}
+	}
+}

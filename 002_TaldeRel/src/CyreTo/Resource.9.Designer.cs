@@ -1,0 +1,10 @@
+namespace CyreTo
+{
+	public partial class Resource
+	{
+		public partial class Layout
+		{
+			public const int Route = 2130968901;
+		}
+	}
+}

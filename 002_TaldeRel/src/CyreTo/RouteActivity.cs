@@ -1,0 +1,54 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using Android.App;
+using Android.OS;
+using CyreTo.Data.Models;
+using Syncfusion.SfDataGrid;
+using TaldeRel.Data;
+
+namespace CyreTo
+{
+    /// <summary>
+    /// The visits of the file's latest route, each with the achieved box, the remark and text
+    /// cells and a check-in that records where the phone is.
+    /// </summary>
+    [Activity(Label = "خط السير")]
+    public class RouteActivity : GridBaseActivity
+    {
+        DBRepository dbr;
+        ROUTE_TRACKING_H route;
+
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+            if (!createListScreen(Resource.Layout.Route, ""))
+                return;
+            dbr = new DBRepository();
+            route = dbr.GetData<ROUTE_TRACKING_H>().Cast<ROUTE_TRACKING_H>().OrderByDescending(h => h.ROUTE_DATE).FirstOrDefault();
+            FindViewById<Android.Widget.TextView>(Resource.Id.txtViewActivityTitle).Text = route == null ? "لا يوجد خط سير" : "خط السير رقم " + route.ROUTE_NO + " - " + route.ROUTE_DATE.ToString("dd/MM/yyyy");
+            dataGrid.Columns.Add(createGridTextColumn("CUST_NO", "رقم الزبون"));
+            dataGrid.Columns.Add(createGridTextColumn("CUST_NAME", "الزبون"));
+            dataGrid.Columns.Add(cellColumn("ACHIEVED", "تمت", typeof(SampleDemo.CheckBoxGridCell)));
+            dataGrid.Columns.Add(cellColumn("REMARKS", "ملاحظات", typeof(SampleDemo.RemarkCustomGridCell)));
+            dataGrid.Columns.Add(cellColumn("REMARKS", "نص", typeof(SampleDemo.CustomGridCell)));
+            dataGrid.Columns.Add(cellColumn("", "تسجيل الوصول", typeof(SampleDemo.CheckInCell)));
+            dataGrid.ItemsSource = Rows("");
+        }
+
+        GridTextColumn cellColumn(string mappingName, string headerText, Type cellType)
+        {
+            GridTextColumn column = createGridTextColumn(mappingName, headerText);
+            column.UserCellType = cellType;
+            return column;
+        }
+
+        protected override IEnumerable Rows(string search)
+        {
+            if (route == null)
+                return new List<ROUTE_TRACKING_D>();
+            return dbr.GetRoutD(route.Oid).Where(d => Matches(search, d.CUST_NO, d.CUST_NAME, d.REMARKS)).OrderBy(d => d.CUST_NO).ToList();
+        }
+    }
+}
