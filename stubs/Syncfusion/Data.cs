@@ -19,11 +19,6 @@ namespace Syncfusion.Data
             Load();
         }
 
-        public IEnumerable SourceCollection
-        {
-            get { return source; }
-        }
-
         public ReadOnlyCollection<object> Records
         {
             get { return records.AsReadOnly(); }

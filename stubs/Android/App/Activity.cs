@@ -126,11 +126,6 @@ namespace Android.App
             return false;
         }
 
-        public void InvalidateOptionsMenu()
-        {
-            optionsMenu = null;
-        }
-
         internal void Create(Bundle savedInstanceState) => OnCreate(savedInstanceState);
         internal void Start() => OnStart();
         internal void Restart() => OnRestart();

@@ -10,7 +10,6 @@ namespace Android.App
     {
         public const int ButtonPositive = -1;
         public const int ButtonNegative = -2;
-        public const int ButtonNeutral = -3;
 
         internal readonly SortedDictionary<int, KeyValuePair<string, EventHandler<DialogClickEventArgs>>> Buttons =
             new SortedDictionary<int, KeyValuePair<string, EventHandler<DialogClickEventArgs>>>();

@@ -46,8 +46,6 @@ namespace Android.Content
 
         public int GetIntExtra(string name, int defaultValue) => Get(name, defaultValue);
 
-        public long GetLongExtra(string name, long defaultValue) => Get(name, defaultValue);
-
         public double GetDoubleExtra(string name, double defaultValue) => Get(name, defaultValue);
 
         public bool GetBooleanExtra(string name, bool defaultValue) => Get(name, defaultValue);

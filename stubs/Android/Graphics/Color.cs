@@ -17,7 +17,6 @@ namespace Android.Graphics
 
         public byte A => (byte)(argb >> 24);
         public byte R => (byte)(argb >> 16);
-        public byte G => (byte)(argb >> 8);
         public byte B => (byte)argb;
 
         public static Color Argb(int alpha, int red, int green, int blue)
@@ -28,11 +27,6 @@ namespace Android.Graphics
         public static Color Rgb(int red, int green, int blue)
         {
             return Argb(255, red, green, blue);
-        }
-
-        public int ToArgb()
-        {
-            return argb;
         }
 
         public static implicit operator int(Color color)

@@ -104,10 +104,6 @@ namespace Android.Views
         {
         }
 
-        public void Invalidate()
-        {
-        }
-
         public View FindViewById(int id)
         {
             return FindViewTraversal(id);

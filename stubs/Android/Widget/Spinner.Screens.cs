@@ -25,8 +25,6 @@ namespace Android.Widget
 
         public int Count => objects.Count;
 
-        public T GetItem(int position) => objects[position];
-
         string ISpinnerAdapter.ItemText(int position) => Convert.ToString(objects[position]);
     }
 

@@ -23,8 +23,6 @@ namespace Zebra.Sdk.Settings
 
         public string Range => Text("getRange");
 
-        public bool IsReadOnly => JNIEnv.CallBooleanMethod(Handle, JNIEnv.GetMethodID(ThresholdClass, "isReadOnly", "()Z"));
-
         public bool IsWriteOnly => JNIEnv.CallBooleanMethod(Handle, JNIEnv.GetMethodID(ThresholdClass, "isWriteOnly", "()Z"));
 
         string Text(string getter)

@@ -20,11 +20,6 @@ namespace Android.Support.V7.Widget
         {
         }
 
-        public Adapter GetAdapter()
-        {
-            return adapter;
-        }
-
         public void SetAdapter(Adapter adapter)
         {
             Recycle();
@@ -73,12 +68,6 @@ namespace Android.Support.V7.Widget
                 adapter.OnBindViewHolder(holders[position], position);
         }
 
-        void Reload()
-        {
-            Recycle();
-            Populate();
-        }
-
         public abstract partial class Adapter : Java.Lang.Object
         {
             internal readonly List<RecyclerView> Attached = new List<RecyclerView>();
@@ -110,12 +99,6 @@ namespace Android.Support.V7.Widget
             {
                 foreach (RecyclerView view in Attached.ToArray())
                     view.Rebind(position);
-            }
-
-            public void NotifyDataSetChanged()
-            {
-                foreach (RecyclerView view in Attached.ToArray())
-                    view.Reload();
             }
         }
 
