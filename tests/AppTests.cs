@@ -20,50 +20,22 @@ namespace Tests
     /// The app (002) on the device host, each test in a fresh app data folder, against the server
     /// of ServerFixture.
     /// </summary>
-    public sealed class AppTests : IClassFixture<ServerFixture>, IDisposable
+    public sealed class AppTests : DeviceTest
     {
-        readonly ServerFixture fx;
-        readonly string home = Environment.GetEnvironmentVariable("HOME");
         readonly string server = Environment.GetEnvironmentVariable("TALDEREL_SERVER");
-        readonly string dataDir = Directory.CreateTempSubdirectory("taldapp").FullName;
-        Device device;
 
-        public AppTests(ServerFixture fx)
+        public AppTests(ServerFixture fx) : base(fx)
         {
-            this.fx = fx;
-            Environment.SetEnvironmentVariable("APP_DATA_DIR", dataDir);
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            foreach (var name in new[] { "APP_DATA_DIR", "DEVICE_IMEI" })
-                Environment.SetEnvironmentVariable(name, null);
-            Environment.SetEnvironmentVariable("HOME", home);
+            Environment.SetEnvironmentVariable("DEVICE_IMEI", null);
             Environment.SetEnvironmentVariable("TALDEREL_SERVER", server);
-            Directory.Delete(dataDir, true);
+            base.Dispose();
         }
 
         static ISharedPreferences Prefs => PreferenceManager.GetDefaultSharedPreferences(Application.Context);
-
-        string Start()
-        {
-            device = new Device();
-            device.Start(typeof(LoginActivity));
-            return device.Screen();
-        }
-
-        string Login(string user, string password)
-        {
-            device.Type("UserName", user);
-            device.Type("Password", password);
-            return Tap("LoginBtn");
-        }
-
-        string Tap(string view)
-        {
-            device.Tap(view);
-            return device.Screen();
-        }
 
         void Phone(RegisteredPhones phone)
         {
@@ -95,7 +67,7 @@ namespace Tests
         public void EachListShowsTheFilesRowsAndAnAccountOpensItsStatement()
         {
             Start();
-            Login("ahmad", "1234");
+            Login();
             Assert.Contains("1 | 2001 | مؤسسة النور للتجارة | 1,250.50 | شيكل", Tap("imageAccounts"));
             device.TapRow("grid", 1);
             var statement = device.Screen();
@@ -116,7 +88,7 @@ namespace Tests
         public void ArchiveAndChequesMenusReachTheirLists()
         {
             Start();
-            Login("ahmad", "1234");
+            Login();
             Tap("imageChequeOut");
             var incoming = Tap("txtViewChequesIn");
             Assert.Contains("100234", incoming);
@@ -146,7 +118,7 @@ namespace Tests
         public void SyncUploadsThePhonesDocumentsAndLeavesTheTablesWhenTheServerIsDown()
         {
             Start();
-            Login("ahmad", "1234");
+            Login();
             Tap("imageInv");
             device.Menu("سند جديد");
             device.Type("editBarcode", "7290000000213");
@@ -178,7 +150,7 @@ namespace Tests
         public void ShortcutsFollowThePhonesFlags()
         {
             Start();
-            Login("ahmad", "1234");
+            Login();
             Phone(new RegisteredPhones { Orders = true });
             device.Start(typeof(HomeActivity));
             var home = device.Screen();

@@ -15,36 +15,13 @@ namespace Tests
     /// Orders on the device host: the order list, an order's cells and totals, and the item
     /// picker, each test in a fresh app data folder logged in as ahmad to the first file.
     /// </summary>
-    public sealed class OrderTests : IClassFixture<ServerFixture>, IDisposable
+    public sealed class OrderTests : DeviceTest
     {
-        readonly ServerFixture fx;
-        readonly string home = Environment.GetEnvironmentVariable("HOME");
-        readonly string dataDir = Directory.CreateTempSubdirectory("taldorder").FullName;
-        readonly Device device;
-
-        public OrderTests(ServerFixture fx)
+        public OrderTests(ServerFixture fx) : base(fx)
         {
-            this.fx = fx;
-            Environment.SetEnvironmentVariable("APP_DATA_DIR", dataDir);
-            device = new Device();
-            device.Start(typeof(LoginActivity));
-            device.Type("UserName", "ahmad");
-            device.Type("Password", "1234");
-            device.Tap("LoginBtn");
+            Start();
+            Login();
             device.Tap("imageOrder");
-        }
-
-        public void Dispose()
-        {
-            Environment.SetEnvironmentVariable("APP_DATA_DIR", null);
-            Environment.SetEnvironmentVariable("HOME", home);
-            Directory.Delete(dataDir, true);
-        }
-
-        string Tap(string view)
-        {
-            device.Tap(view);
-            return device.Screen();
         }
 
         string Button(string text)

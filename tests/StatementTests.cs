@@ -18,29 +18,23 @@ namespace Tests
     /// The account statement and its printing on the device host, against the server of
     /// ServerFixture and stand-in printers in a temp PRINTERS_DIR.
     /// </summary>
-    public sealed class StatementTests : IClassFixture<ServerFixture>, IDisposable
+    public sealed class StatementTests : DeviceTest
     {
         const string Mac = "AC:3F:A4:11:22:33";
-        readonly string home = Environment.GetEnvironmentVariable("HOME");
-        readonly string dataDir = Directory.CreateTempSubdirectory("taldapp").FullName;
         readonly string printers = Directory.CreateTempSubdirectory("printers").FullName;
         readonly PrintAPI papi = new PrintAPI();
-        Device device;
 
-        public StatementTests(ServerFixture fx)
+        public StatementTests(ServerFixture fx) : base(fx)
         {
-            Environment.SetEnvironmentVariable("APP_DATA_DIR", dataDir);
             Environment.SetEnvironmentVariable("PRINTERS_DIR", printers);
             Directory.CreateDirectory(Path.Combine(printers, Mac));
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            Environment.SetEnvironmentVariable("APP_DATA_DIR", null);
             Environment.SetEnvironmentVariable("PRINTERS_DIR", null);
-            Environment.SetEnvironmentVariable("HOME", home);
-            Directory.Delete(dataDir, true);
             Directory.Delete(printers, true);
+            base.Dispose();
         }
 
         string Received => Path.Combine(printers, Mac, "received.zpl");
@@ -53,11 +47,8 @@ namespace Tests
 
         void OpenStatement()
         {
-            device = new Device();
-            device.Start(typeof(LoginActivity));
-            device.Type("UserName", "ahmad");
-            device.Type("Password", "1234");
-            device.Tap("LoginBtn");
+            Start();
+            Login();
             device.Tap("imageAccounts");
             device.TapRow("grid", 1);
         }

@@ -15,35 +15,12 @@ namespace Tests
     /// Inventory vouchers and route visits on the device host, each test in a fresh app data
     /// folder, logged in as ahmad to the first file against the server of ServerFixture.
     /// </summary>
-    public sealed class VoucherRouteTests : IClassFixture<ServerFixture>, IDisposable
+    public sealed class VoucherRouteTests : DeviceTest
     {
-        readonly ServerFixture fx;
-        readonly string home = Environment.GetEnvironmentVariable("HOME");
-        readonly string dataDir = Directory.CreateTempSubdirectory("taldroute").FullName;
-        readonly Device device;
-
-        public VoucherRouteTests(ServerFixture fx)
+        public VoucherRouteTests(ServerFixture fx) : base(fx)
         {
-            this.fx = fx;
-            Environment.SetEnvironmentVariable("APP_DATA_DIR", dataDir);
-            device = new Device();
-            device.Start(typeof(LoginActivity));
-            device.Type("UserName", "ahmad");
-            device.Type("Password", "1234");
-            device.Tap("LoginBtn");
-        }
-
-        public void Dispose()
-        {
-            Environment.SetEnvironmentVariable("APP_DATA_DIR", null);
-            Environment.SetEnvironmentVariable("HOME", home);
-            Directory.Delete(dataDir, true);
-        }
-
-        string Tap(string view)
-        {
-            device.Tap(view);
-            return device.Screen();
+            Start();
+            Login();
         }
 
         string Cell(int row, int column)
