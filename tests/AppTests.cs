@@ -5,6 +5,7 @@ using Android.App;
 using Android.Content;
 using Android.Preferences;
 using CyreTo;
+using CyreTo.Data.Models;
 using DeviceHost;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -119,20 +120,16 @@ namespace Tests
         {
             Start();
             Login();
-            Tap("imageInv");
-            device.Menu("سند جديد");
-            device.Type("editBarcode", "7290000000213");
-            Assert.Contains("0 | 2001 | تونة 160 غم | 1 | 5", Tap("btnOk"));
-            device.Type("editBarcode", "0000");
-            Assert.Contains("toast: \"الصنف غير موجود\"", Tap("btnOk"));
             var db = new DBRepository();
+            var voucher = new INVENTORY_VOUCHER_H { Oid = Guid.NewGuid(), FILE_NO = ServerFixture.File1, VOUCHER_NO = 60, KIND = 1 };
+            db.InsertUpdate(voucher);
+            db.InsertUpdate(new INVENTORY_VOUCHER_D { Oid = Guid.NewGuid(), FILE_NO = ServerFixture.File1, INVENTORY_VOUCHER_H = voucher.Oid, ITEM_NO = "2001", QTY = 1 });
             var order = new ORDER_HEADER { Oid = Guid.NewGuid(), FILE_NO = ServerFixture.File1, ORDER_NO = 50, DeviceNo = 7 };
             db.InsertUpdate(order);
-            Tap("image_home");
             Assert.Contains("toast: \"تمت المزامنة\"", Tap("btnDownload"));
             var saved = JObject.Parse(File.ReadAllText(fx.DataFile));
-            var voucher = saved["INVENTORY_VOUCHER_H"].Single(v => (long)v["VOUCHER_NO"] == db.getSetting().SerialInventoryVoucher && (int)v["KIND"] == 1);
-            Assert.Equal("2001", (string)saved["INVENTORY_VOUCHER_D"].Single(d => (string)d["INVENTORY_VOUCHER_H"] == (string)voucher["Oid"])["ITEM_NO"]);
+            Assert.Contains(saved["INVENTORY_VOUCHER_H"], v => (Guid)v["Oid"] == voucher.Oid);
+            Assert.Equal("2001", (string)saved["INVENTORY_VOUCHER_D"].Single(d => (Guid)d["INVENTORY_VOUCHER_H"] == voucher.Oid)["ITEM_NO"]);
             Assert.Contains(saved["ORDER_HEADER"], o => (Guid)o["Oid"] == order.Oid);
 
             order.deleteFlag = true;

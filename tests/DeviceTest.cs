@@ -13,6 +13,7 @@ namespace Tests
     public abstract class DeviceTest : IClassFixture<ServerFixture>, IDisposable
     {
         protected readonly ServerFixture fx;
+        readonly string appData = Environment.GetEnvironmentVariable("APP_DATA_DIR");
         readonly string home = Environment.GetEnvironmentVariable("HOME");
         readonly string dataDir = Directory.CreateTempSubdirectory("taldapp").FullName;
         protected Device device;
@@ -25,7 +26,7 @@ namespace Tests
 
         public virtual void Dispose()
         {
-            Environment.SetEnvironmentVariable("APP_DATA_DIR", null);
+            Environment.SetEnvironmentVariable("APP_DATA_DIR", appData);
             Environment.SetEnvironmentVariable("HOME", home);
             Directory.Delete(dataDir, true);
         }

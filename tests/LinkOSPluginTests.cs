@@ -25,6 +25,8 @@ public class LinkOSPluginTests : IDisposable
 
     public void Dispose()
     {
+        Environment.SetEnvironmentVariable("PRINTERS_DIR", null);
+        Environment.SetEnvironmentVariable("USB_DEVICES", null);
         Directory.Delete(root, true);
     }
 

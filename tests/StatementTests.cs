@@ -73,6 +73,8 @@ namespace Tests
             Assert.Contains("1 |  | فاتورة مبيعات | 5001 | 1450.5 | 0 | 1450.5 | 01/05/2025 | 1 | ...", statement);
             Assert.DoesNotContain("5002", statement);
 
+            device.Tap("image_sell");
+            Assert.StartsWith("== CyreTo.AccTransListActivity", Do(d => d.Back()));
             var found = Do(d => d.Type("searchView", "فاتورة"));
             Assert.Contains("0 |  | فاتورة مبيعات | 5001", found);
             Assert.DoesNotContain("سند قبض", found);
@@ -163,8 +165,11 @@ namespace Tests
             var connection = ConnectionBuilder.Current.Build("BT:" + Mac);
             connection.Open();
             Assert.True(papi.PreCheckPrinterStatus(connection));
+            connection.Write(System.Text.Encoding.UTF8.GetBytes("^XA^FDa^FS^XZ^XA^FDb^FS^XZ"));
             Assert.True(papi.PostPrintCheckStatus(connection));
+            Assert.Equal("0", File.ReadAllText(Path.Combine(printers, Mac, "buffer")));
             File.WriteAllText(Path.Combine(printers, Mac, "status"), "head open");
+            connection.Write(System.Text.Encoding.UTF8.GetBytes("^XA^FDc^FS^XZ"));
             Assert.False(papi.PreCheckPrinterStatus(connection));
             Assert.False(papi.PostPrintCheckStatus(connection));
         }

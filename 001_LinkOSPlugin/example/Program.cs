@@ -35,6 +35,8 @@ namespace LinkOSExample
             string root = args.Length > 0 ? args[0] : Directory.CreateTempSubdirectory("linkos-").FullName;
             string printers = System.IO.Path.Combine(root, "printers");
             string folder = System.IO.Path.Combine(printers, Mac);
+            if (Directory.Exists(folder))
+                Directory.Delete(folder, true);
             Directory.CreateDirectory(folder);
             Environment.SetEnvironmentVariable("PRINTERS_DIR", printers);
             Environment.SetEnvironmentVariable("USB_DEVICES", "0a5f:0081:ZD410;046d:c52b:Mouse");

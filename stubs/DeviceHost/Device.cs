@@ -18,20 +18,17 @@ namespace DeviceHost
 {
     public class Device
     {
+        static readonly TimeSpan AsyncTimeout = TimeSpan.FromSeconds(30);
         readonly UiContext ui = new UiContext();
 
         public Device()
         {
-            DataDir = Path.GetFullPath(Environment.GetEnvironmentVariable("APP_DATA_DIR") ?? "appdata");
-            Directory.CreateDirectory(Path.Combine(DataDir, "Documents"));
-            Environment.SetEnvironmentVariable("APP_DATA_DIR", DataDir);
-            Environment.SetEnvironmentVariable("HOME", DataDir);
+            string dataDir = Path.GetFullPath(Environment.GetEnvironmentVariable("APP_DATA_DIR") ?? "appdata");
+            Directory.CreateDirectory(Path.Combine(dataDir, "Documents"));
+            Environment.SetEnvironmentVariable("APP_DATA_DIR", dataDir);
+            Environment.SetEnvironmentVariable("HOME", dataDir);
             ui.Run(ActivityStack.Reset);
         }
-
-        public string DataDir { get; private set; }
-        public TimeSpan AsyncTimeout { get; set; } = TimeSpan.FromSeconds(30);
-        public Activity Top => ActivityStack.Top;
 
         public void Start(Assembly app)
         {
@@ -91,7 +88,7 @@ namespace DeviceHost
             Act(() =>
             {
                 if (dialog != null)
-                    dialog.Cancel();
+                    dialog.Dismiss();
                 else
                     top.OnBackPressed();
             });
@@ -154,13 +151,13 @@ namespace DeviceHost
         {
             if (double.IsNaN(latitude) || double.IsNaN(longitude))
                 throw new HostException("a location needs a latitude and a longitude");
-            Act(() => LocationManager.HostLocation = new Location(LocationManager.GpsProvider) { Latitude = latitude, Longitude = longitude });
+            Act(() => LocationManager.HostLocation = new Location { Latitude = latitude, Longitude = longitude });
         }
 
         public string Screen()
         {
             string text = null;
-            ui.Run(() => text = ScreenText.Print(RequireTopOrNull()));
+            ui.Run(() => text = ScreenText.Print(ActivityStack.Top));
             return text;
         }
 
@@ -197,24 +194,11 @@ namespace DeviceHost
             return top;
         }
 
-        static Activity RequireTopOrNull() => ActivityStack.Top;
-
         static IEnumerable<Android.Views.MenuItem> MenuItems(Activity top)
         {
             IEnumerable<Android.Views.Menu> menus = new[] { top.OptionsMenu }
                 .Concat(Views.Tree(top.ContentView, false).OfType<Toolbar>().Select(t => t.ToolbarMenu));
-            return menus.SelectMany(Flatten);
-        }
-
-        internal static IEnumerable<Android.Views.MenuItem> Flatten(Android.Views.Menu menu)
-        {
-            foreach (Android.Views.MenuItem item in menu.Items)
-            {
-                yield return item;
-                if (item.SubMenu != null)
-                    foreach (Android.Views.MenuItem sub in Flatten(item.SubMenu))
-                        yield return sub;
-            }
+            return menus.SelectMany(m => m.Items);
         }
 
         View Find(string selector)

@@ -25,7 +25,6 @@ namespace DeviceHost
                 .Append(ActivityStack.CurrentOrientation.ToString().ToLowerInvariant()).Append(" ==\n");
             List<string> items = top.OptionsMenu.Items
                 .Concat(Views.Tree(top.ContentView, true).OfType<Toolbar>().SelectMany(t => t.ToolbarMenu.Items))
-                .SelectMany(i => new[] { i }.Concat(i.SubMenu == null ? Enumerable.Empty<Android.Views.MenuItem>() : Device.Flatten(i.SubMenu)))
                 .Select(i => (ResourceTable.NameOf("id", i.ItemId) ?? "#" + i.ItemId) + " \"" + i.Title + "\"").Distinct().ToList();
             ActionBar bar = (top as AppCompatActivity)?.SupportActionBar;
             if (bar != null && bar.HomeAsUp)
@@ -139,6 +138,10 @@ namespace DeviceHost
             RecyclerView list = view as RecyclerView;
             if (list != null)
                 line.Append(' ').Append(list.ChildCount).Append(" items");
+            IHostGrid grid = view as IHostGrid;
+            TextView header = grid != null && grid.HostHeaders.Count > 0 ? grid.HostHeaderView(0) as TextView : null;
+            if (header?.BackgroundColor != null)
+                line.Append(" (header text ").Append(header.TextColor.ToString()).Append(" on ").Append(header.BackgroundColor.Value.ToString()).Append(')');
             if (view is Toolbar && ((Toolbar)view).Host != null)
                 line.Append(" (action bar)");
             if (view.Selected)

@@ -9,18 +9,15 @@ namespace Plugin.Geolocator.Abstractions
 {
     public class Position
     {
-        public Position(double latitude, double longitude, DateTimeOffset timestamp)
+        public Position(double latitude, double longitude)
         {
             Latitude = latitude;
             Longitude = longitude;
-            Timestamp = timestamp;
         }
 
         public double Latitude { get; private set; }
 
         public double Longitude { get; private set; }
-
-        public DateTimeOffset Timestamp { get; private set; }
     }
 
     public interface IGeolocator
@@ -65,7 +62,7 @@ namespace Plugin.Geolocator
                     return null;
                 }
                 Location found = fix.Task.Result;
-                return new Position(found.Latitude, found.Longitude, DateTimeOffset.FromUnixTimeMilliseconds(found.Time));
+                return new Position(found.Latitude, found.Longitude);
             }
             finally
             {

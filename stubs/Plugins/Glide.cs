@@ -1,8 +1,6 @@
 // Stand-in for Glide (Com.Bumptech.Glide): decodes an image into an ImageView, or shows the placeholder when there is none.
 using System;
-using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using System.Security.Cryptography;
 using Android.Content;
 using Android.Graphics;
 using Android.Widget;
@@ -12,7 +10,6 @@ namespace Com.Bumptech.Glide
     public class Glide
     {
         private static readonly Glide instance = new Glide();
-        private readonly Dictionary<string, Bitmap> memoryCache = new Dictionary<string, Bitmap>();
         private readonly ConditionalWeakTable<ImageView, DrawableTypeRequest> requests = new ConditionalWeakTable<ImageView, DrawableTypeRequest>();
 
         public static Glide Get(Context context)
@@ -37,10 +34,6 @@ namespace Com.Bumptech.Glide
 
         public void ClearMemory()
         {
-            lock (memoryCache)
-            {
-                memoryCache.Clear();
-            }
         }
 
         internal void Track(ImageView view, DrawableTypeRequest request)
@@ -54,32 +47,14 @@ namespace Com.Bumptech.Glide
             {
                 return null;
             }
-            string key = Convert.ToHexString(SHA256.HashData(data));
-            lock (memoryCache)
-            {
-                Bitmap cached;
-                if (memoryCache.TryGetValue(key, out cached))
-                {
-                    return cached;
-                }
-            }
-            Bitmap bitmap;
             try
             {
-                bitmap = BitmapFactory.DecodeByteArray(data, 0, data.Length);
+                return BitmapFactory.DecodeByteArray(data, 0, data.Length);
             }
             catch (Exception)
             {
                 return null;
             }
-            if (bitmap != null)
-            {
-                lock (memoryCache)
-                {
-                    memoryCache[key] = bitmap;
-                }
-            }
-            return bitmap;
         }
     }
 

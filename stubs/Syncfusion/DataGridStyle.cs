@@ -7,57 +7,57 @@ namespace Syncfusion.SfDataGrid
     {
         public virtual Color GetHeaderBackgroundColor()
         {
-            return Color.Rgb(242, 242, 242);
+            return Color.White;
         }
 
         public virtual Color GetHeaderForegroundColor()
         {
-            return Color.Rgb(0, 0, 0);
+            return Color.Black;
         }
 
         public virtual Color GetRecordBackgroundColor()
         {
-            return Color.Rgb(255, 255, 255);
+            return Color.White;
         }
 
         public virtual Color GetRecordForegroundColor()
         {
-            return Color.Rgb(0, 0, 0);
+            return Color.Black;
         }
 
         public virtual Color GetSelectionBackgroundColor()
         {
-            return Color.Rgb(227, 227, 227);
+            return Color.White;
         }
 
         public virtual Color GetSelectionForegroundColor()
         {
-            return Color.Rgb(0, 0, 0);
+            return Color.Black;
         }
 
         public virtual Color GetCaptionSummaryRowBackgroundColor()
         {
-            return Color.Rgb(242, 242, 242);
+            return Color.White;
         }
 
         public virtual Color GetCaptionSummaryRowForeGroundColor()
         {
-            return Color.Rgb(0, 0, 0);
+            return Color.Black;
         }
 
         public virtual Color GetBordercolor()
         {
-            return Color.Rgb(212, 212, 212);
+            return Color.Black;
         }
 
         public virtual Color GetLoadMoreViewBackgroundColor()
         {
-            return Color.Rgb(242, 242, 242);
+            return Color.White;
         }
 
         public virtual Color GetLoadMoreViewForegroundColor()
         {
-            return Color.Rgb(34, 31, 31);
+            return Color.Black;
         }
 
         public virtual Color GetAlternatingRowBackgroundColor()

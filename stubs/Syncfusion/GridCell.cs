@@ -33,10 +33,6 @@ namespace Syncfusion.SfDataGrid
         public GridColumn GridColumn { get; internal set; }
 
         public GridCellRenderer Renderer { get; internal set; }
-
-        public int RowIndex { get; internal set; }
-
-        public int ColumnIndex { get; internal set; }
     }
 
     public class GridCellRenderer

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using System.Reflection;
 using Android.Content;
 using Android.Graphics;
 using Android.Views;
@@ -21,34 +20,14 @@ namespace Syncfusion.SfDataGrid
         Multiple
     }
 
-    public struct RowColumnIndex
-    {
-        public RowColumnIndex(int rowIndex, int columnIndex)
-        {
-            RowIndex = rowIndex;
-            ColumnIndex = columnIndex;
-        }
-
-        public int RowIndex { get; private set; }
-
-        public int ColumnIndex { get; private set; }
-    }
-
     public class GridTappedEventArgs : EventArgs
     {
-        public GridTappedEventArgs(object rowData, RowColumnIndex rowColumnIndex, GridColumn column)
+        public GridTappedEventArgs(object rowData)
         {
             RowData = rowData;
-            RowColumnIndex = rowColumnIndex;
-            Column = column;
         }
 
         public object RowData { get; private set; }
-
-        // The header row is row 0, so the first record is row 1.
-        public RowColumnIndex RowColumnIndex { get; private set; }
-
-        public GridColumn Column { get; private set; }
     }
 
     public class SfDataGrid : ViewGroup, IHostGrid
@@ -69,7 +48,6 @@ namespace Syncfusion.SfDataGrid
         public SfDataGrid(Context context) : base(context)
         {
             renderer = new GridCellRenderer(this);
-            AutoGenerateColumns = true;
             SelectionMode = SelectionMode.Single;
             Columns = new Columns();
             Columns.CollectionChanged += (sender, e) => Build();
@@ -138,6 +116,11 @@ namespace Syncfusion.SfDataGrid
             get { return headerViews.Select(h => h.Text).ToList(); }
         }
 
+        public Android.Views.View HostHeaderView(int column)
+        {
+            return headerViews[column];
+        }
+
         public IList<IList<string>> HostRows
         {
             get { return rowViews.Select(cells => (IList<string>)cells.Select(ShownText).ToList()).ToList(); }
@@ -145,7 +128,7 @@ namespace Syncfusion.SfDataGrid
 
         public void HostTapRow(int row)
         {
-            Tap(row, 0);
+            Tap(row);
         }
 
         public Android.Views.View HostCellView(int row, int column)
@@ -210,7 +193,7 @@ namespace Syncfusion.SfDataGrid
             {
                 rows.AddRange(view.Records);
             }
-            shownColumns.AddRange(Columns.Count == 0 && AutoGenerateColumns ? GenerateColumns() : Columns);
+            shownColumns.AddRange(Columns);
             for (int c = 0; c < shownColumns.Count; c++)
             {
                 TextView header = new TextView(Context);
@@ -225,7 +208,7 @@ namespace Syncfusion.SfDataGrid
                 Android.Views.View[] cells = new Android.Views.View[shownColumns.Count];
                 for (int c = 0; c < shownColumns.Count; c++)
                 {
-                    cells[c] = CreateCell(rows[r], r, c, properties.GetValue(rows[r], shownColumns[c].MappingName));
+                    cells[c] = CreateCell(rows[r], shownColumns[c], properties.GetValue(rows[r], shownColumns[c].MappingName));
                     AddView(cells[c]);
                 }
                 rowViews.Add(cells);
@@ -234,9 +217,8 @@ namespace Syncfusion.SfDataGrid
             Arrange(new Canvas());
         }
 
-        private Android.Views.View CreateCell(object record, int r, int c, object value)
+        private Android.Views.View CreateCell(object record, GridColumn column, object value)
         {
-            GridColumn column = shownColumns[c];
             if (column.UserCellType != null)
             {
                 GridCell gridCell = (GridCell)Activator.CreateInstance(column.UserCellType, Context);
@@ -245,28 +227,15 @@ namespace Syncfusion.SfDataGrid
                     RowData = record,
                     CellValue = value,
                     GridColumn = column,
-                    Renderer = renderer,
-                    RowIndex = r + 1,
-                    ColumnIndex = c
+                    Renderer = renderer
                 };
                 return gridCell;
             }
             TextView text = new TextView(Context);
             text.Text = FormatValue(value, column.Format);
             text.Gravity = column.TextAlignment;
-            text.Click += (sender, e) => Tap(rows.IndexOf(record), c);
+            text.Click += (sender, e) => Tap(rows.IndexOf(record));
             return text;
-        }
-
-        private IEnumerable<GridColumn> GenerateColumns()
-        {
-            if (rows.Count == 0 || rows[0] == null)
-            {
-                return Enumerable.Empty<GridColumn>();
-            }
-            return rows[0].GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance)
-                .Where(p => p.CanRead && p.GetIndexParameters().Length == 0)
-                .Select(p => new GridTextColumn { MappingName = p.Name, HeaderText = p.Name });
         }
 
         private static string FormatValue(object value, string format)
@@ -306,7 +275,7 @@ namespace Syncfusion.SfDataGrid
             return FormatValue(gridCell.DataColumn.CellValue, gridCell.DataColumn.GridColumn.Format);
         }
 
-        private void Tap(int r, int c)
+        private void Tap(int r)
         {
             if (r < 0 || r >= rows.Count)
             {
@@ -323,7 +292,7 @@ namespace Syncfusion.SfDataGrid
                 selected.Add(record);
             }
             Paint();
-            GridTapped?.Invoke(this, new GridTappedEventArgs(record, new RowColumnIndex(r + 1, c), shownColumns.Count > c ? shownColumns[c] : null));
+            GridTapped?.Invoke(this, new GridTappedEventArgs(record));
         }
 
         private void Paint()

@@ -199,10 +199,6 @@ namespace CyreTo
 
         protected override void OnPause()
         {
-            SearchView sv = FindViewById<SearchView>(Resource.Id.searchView);
-            // The search handler is removed on pause. It is only added in OnCreate, so searching
-            // after a resume does not reach this handler until the activity is created again.
-            sv.QueryTextChange -= Sv_QueryTextChange;
             GC.Collect();
             base.OnPause();
         }

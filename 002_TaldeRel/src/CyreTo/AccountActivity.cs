@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using System.Linq;
 using Android.App;
 using Android.Content;
 using Android.OS;
@@ -38,13 +37,12 @@ namespace CyreTo
             dataGrid.Columns.Add(createGridTextColumn("NAME", "الاسم"));
             dataGrid.Columns.Add(createGridTextColumn("BALANCE", "الرصيد", "n2"));
             dataGrid.Columns.Add(createGridTextColumn("CURRENCYString", "العملة"));
-            dataGrid.ItemsSource = Rows("");
+            dataGrid.ItemsSource = Rows();
         }
 
-        protected override IEnumerable Rows(string search)
+        protected override IEnumerable Rows()
         {
-            List<ACCOUNTS> accounts = dbr.GetAccounts(kind) ?? new List<ACCOUNTS>();
-            return accounts.Where(a => Matches(search, a.ID, a.NAME)).ToList();
+            return dbr.GetAccounts(kind) ?? new List<ACCOUNTS>();
         }
 
         protected override void OnRowTapped(object row)

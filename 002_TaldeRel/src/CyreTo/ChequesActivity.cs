@@ -33,12 +33,12 @@ namespace CyreTo
             dataGrid.Columns.Add(createGridTextColumn("CUST_NAME", "الاسم"));
             dataGrid.Columns.Add(createGridTextColumn("BANK_NAME", "البنك"));
             dataGrid.Columns.Add(createGridTextColumn("AMOUNT", "المبلغ", "n2"));
-            dataGrid.ItemsSource = Rows("");
+            dataGrid.ItemsSource = Rows();
         }
 
-        protected override IEnumerable Rows(string search)
+        protected override IEnumerable Rows()
         {
-            return dbr.getCHEQUES().Where(c => c.KIND == kind && Matches(search, c.CHEQUE_NO, c.CUST_NAME, c.BANK_NAME)).ToList();
+            return dbr.getCHEQUES().Where(c => c.KIND == kind).ToList();
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Linq;
 using Android.Content;
 using Android.OS;
 using Android.Preferences;
@@ -15,12 +14,11 @@ namespace CyreTo
 {
     /// <summary>
     /// Base of the screens built around one data grid: the grid and its columns, the shortcut bar
-    /// gated by the phone's permissions, and for list screens the toolbar, search and row tap.
+    /// gated by the phone's permissions, and for list screens the toolbar and row tap.
     /// </summary>
     public class GridBaseActivity : AppCompatActivity
     {
         protected SfDataGrid dataGrid;
-        string search = "";
         protected ImageView imageArchive;
         protected ImageView imageBarcode;
         protected ImageView imageSell;
@@ -67,7 +65,7 @@ namespace CyreTo
 
         /// <summary>
         /// Builds a list screen: layout, toolbar with the title, shortcut bar, and an empty grid in
-        /// linear1 whose rows come from Rows and follow the search box. With no company file open
+        /// linear1 whose rows come from Rows. With no company file open
         /// the user is sent to LoginActivity and false is returned.
         /// </summary>
         protected bool createListScreen(int layout, string title)
@@ -91,13 +89,6 @@ namespace CyreTo
             dataGrid = createDataGrid(this);
             dataGrid.GridTapped += (sender, e) => OnRowTapped(e.RowData);
             FindViewById<LinearLayout>(Resource.Id.linear1).AddView(dataGrid);
-            SearchView sv = FindViewById<SearchView>(Resource.Id.searchView);
-            if (sv != null)
-                sv.QueryTextChange += (sender, e) =>
-                {
-                    search = e.NewText;
-                    dataGrid.ItemsSource = Rows(search);
-                };
             return true;
         }
 
@@ -109,26 +100,21 @@ namespace CyreTo
         {
             base.OnResume();
             Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity = this;
-            IEnumerable rows = dataGrid == null ? null : Rows(search);
+            IEnumerable rows = dataGrid == null ? null : Rows();
             if (rows != null)
                 dataGrid.ItemsSource = rows;
         }
 
         /// <summary>
-        /// The rows of a list screen whose shown text contains the search, case ignored.
+        /// The rows of a list screen.
         /// </summary>
-        protected virtual IEnumerable Rows(string search)
+        protected virtual IEnumerable Rows()
         {
             return null;
         }
 
         protected virtual void OnRowTapped(object row)
         {
-        }
-
-        protected static bool Matches(string search, params object[] values)
-        {
-            return string.IsNullOrEmpty(search) || values.Any(v => v != null && v.ToString().ToLower().Contains(search.ToLower()));
         }
 
         /// <summary>

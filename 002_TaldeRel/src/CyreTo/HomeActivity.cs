@@ -42,7 +42,7 @@ namespace CyreTo
             section(Resource.Id.imageAccounts, phone.ReceivableStatement, typeof(AccountActivity), i => i.PutExtra("Kind", AccountActivity.CustomersKind));
             section(Resource.Id.imageMyAccount, phone.EmployeeStatement, typeof(AccountActivity), i => i.PutExtra("Kind", AccountActivity.EmployeesKind));
             section(Resource.Id.imageOrder, phone.Orders, typeof(OrderHeaderListActivity), null);
-            section(Resource.Id.imageNote, phone.ReceiptVoucher1 || phone.ReceiptVoucher2, typeof(NoteHeaderListActivity), null);
+            section(Resource.Id.imageNote, phone.ReceiptVoucher1, typeof(NoteHeaderListActivity), null);
             section(Resource.Id.imageInv, phone.InventoryVoucher, typeof(VoucherListActivity), i => i.PutExtra("kind", 1));
             section(Resource.Id.imageBarcode, phone.InventoryVoucher, typeof(VoucherListActivity), i => i.PutExtra("kind", 2));
             section(Resource.Id.imageRoute, phone.RouteTracking, typeof(RouteActivity), null);

@@ -71,7 +71,7 @@ namespace CyreTo
                     textConnection.Text = "الجهاز بانتظار موافقة الادارة";
                     return;
                 }
-                files = manager.GetDatabaseInfo(imei) ?? new List<DatabaseInfo1>();
+                files = manager.GetDatabaseInfo(imei);
             }
             catch (Exception)
             {

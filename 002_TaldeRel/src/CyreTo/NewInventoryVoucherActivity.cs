@@ -76,7 +76,7 @@ namespace CyreTo
             return column;
         }
 
-        protected override System.Collections.IEnumerable Rows(string search)
+        protected override System.Collections.IEnumerable Rows()
         {
             return lines();
         }

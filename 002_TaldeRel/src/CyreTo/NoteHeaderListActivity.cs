@@ -34,12 +34,12 @@ namespace CyreTo
             dataGrid.Columns.Add(createGridTextColumn("AMOUNT", "المبلغ", "n2"));
             dataGrid.Columns.Add(createGridTextColumn("CurrencyString", "العملة"));
             dataGrid.Columns.Add(createGridTextColumn("REMARK", "ملاحظات"));
-            dataGrid.ItemsSource = Rows("");
+            dataGrid.ItemsSource = Rows();
         }
 
-        protected override IEnumerable Rows(string search)
+        protected override IEnumerable Rows()
         {
-            var notes = dbr.getNotesHeader().Where(n => !n.deleteFlag && Matches(search, n.NOTE_NO, n.CUST_NO, n.CUST_NAME, n.REMARK)).ToList();
+            var notes = dbr.getNotesHeader().Where(n => !n.deleteFlag).ToList();
             foreach (NOTES_HEADER note in notes)
                 note.CurrencyString = dbr.getCurrency(note.CURRENCY);
             return notes;

@@ -40,12 +40,12 @@ namespace CyreTo
             dataGrid.Columns.Add(createGridTextColumn("ORDER_DATE", "التاريخ", "d"));
             dataGrid.Columns.Add(createGridTextColumn("CUST_NAME", "العميل"));
             dataGrid.Columns.Add(createGridTextColumn("REMARKS", "ملاحظات"));
-            dataGrid.ItemsSource = Rows("");
+            dataGrid.ItemsSource = Rows();
         }
 
-        protected override IEnumerable Rows(string search)
+        protected override IEnumerable Rows()
         {
-            return dbr.getOrderHeader().Where(o => !o.deleteFlag && Matches(search, o.ORDER_NO, o.CUST_NO, o.CUST_NAME, o.REMARKS)).ToList();
+            return dbr.getOrderHeader().Where(o => !o.deleteFlag).ToList();
         }
 
         protected override void OnRowTapped(object row)

@@ -7,6 +7,7 @@ namespace CyreTo
 			public const int PrintLandscape = 2131558937;
 			public const int PrintPortrait = 2131558938;
 			public const int TotalAmount = 2131558939;
+			public const int editPrinter = 2131559107;
 			public const int iitemSearch = 2131558940;
 			public const int image_archive = 2131558941;
 			public const int image_barcode = 2131558942;
@@ -48,6 +49,8 @@ namespace CyreTo
 		public partial class Layout
 		{
 			public const int AccTransList = 2130968737;
+			public const int OrderDetails = 2130968852;
+			public const int Route = 2130968901;
 			public const int card_view_itemimage = 2130968738;
 			public const int oder_fragment = 2130968739;
 		}

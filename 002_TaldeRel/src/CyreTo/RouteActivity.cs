@@ -34,7 +34,7 @@ namespace CyreTo
             dataGrid.Columns.Add(cellColumn("REMARKS", "ملاحظات", typeof(SampleDemo.RemarkCustomGridCell)));
             dataGrid.Columns.Add(cellColumn("REMARKS", "نص", typeof(SampleDemo.CustomGridCell)));
             dataGrid.Columns.Add(cellColumn("", "تسجيل الوصول", typeof(SampleDemo.CheckInCell)));
-            dataGrid.ItemsSource = Rows("");
+            dataGrid.ItemsSource = Rows();
         }
 
         GridTextColumn cellColumn(string mappingName, string headerText, Type cellType)
@@ -44,11 +44,11 @@ namespace CyreTo
             return column;
         }
 
-        protected override IEnumerable Rows(string search)
+        protected override IEnumerable Rows()
         {
             if (route == null)
                 return new List<ROUTE_TRACKING_D>();
-            return dbr.GetRoutD(route.Oid).Where(d => Matches(search, d.CUST_NO, d.CUST_NAME, d.REMARKS)).OrderBy(d => d.CUST_NO).ToList();
+            return dbr.GetRoutD(route.Oid).OrderBy(d => d.CUST_NO).ToList();
         }
     }
 }

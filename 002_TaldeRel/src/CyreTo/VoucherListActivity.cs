@@ -37,13 +37,13 @@ namespace CyreTo
             dataGrid.Columns.Add(createGridTextColumn("VOUCHER_NO", "رقم السند"));
             dataGrid.Columns.Add(createGridTextColumn("VOUCHER_DATE", "التاريخ", "d"));
             dataGrid.Columns.Add(createGridTextColumn("REMARKS", "ملاحظات"));
-            dataGrid.ItemsSource = Rows("");
+            dataGrid.ItemsSource = Rows();
         }
 
-        protected override IEnumerable Rows(string search)
+        protected override IEnumerable Rows()
         {
             List<INVENTORY_VOUCHER_H> vouchers = dbr.getVohcer() ?? new List<INVENTORY_VOUCHER_H>();
-            return vouchers.Where(v => v.KIND == kind && !v.deleteFlag && Matches(search, v.VOUCHER_NO, v.REMARKS)).OrderBy(v => v.VOUCHER_NO).ToList();
+            return vouchers.Where(v => v.KIND == kind && !v.deleteFlag).OrderBy(v => v.VOUCHER_NO).ToList();
         }
 
         protected override void OnRowTapped(object row)

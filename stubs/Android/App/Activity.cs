@@ -15,7 +15,6 @@ namespace Android.App
 
         public Intent Intent { get; set; }
         public string Title { get; set; }
-        public Window Window { get; } = new Window();
         public bool IsFinishing { get; internal set; }
         public Application Application => (Application)Android.App.Application.Context;
         public LayoutInflater LayoutInflater => LayoutInflater.From(this);
@@ -33,7 +32,7 @@ namespace Android.App
             {
                 if (optionsMenu == null)
                 {
-                    optionsMenu = new Menu(this);
+                    optionsMenu = new Menu();
                     if (OnCreateOptionsMenu(optionsMenu))
                         OnPrepareOptionsMenu(optionsMenu);
                 }
@@ -70,14 +69,6 @@ namespace Android.App
         }
 
         protected virtual void OnNewIntent(Intent intent)
-        {
-        }
-
-        protected virtual void OnSaveInstanceState(Bundle outState)
-        {
-        }
-
-        public virtual void OnConfigurationChanged(Configuration newConfig)
         {
         }
 
@@ -126,7 +117,7 @@ namespace Android.App
             return false;
         }
 
-        internal void Create(Bundle savedInstanceState) => OnCreate(savedInstanceState);
+        internal void Create() => OnCreate(null);
         internal void Start() => OnStart();
         internal void Restart() => OnRestart();
         internal void Resume() => OnResume();
@@ -134,6 +125,5 @@ namespace Android.App
         internal void Stop() => OnStop();
         internal void Destroy() => OnDestroy();
         internal void NewIntent(Intent intent) => OnNewIntent(intent);
-        internal void SaveInstanceState(Bundle outState) => OnSaveInstanceState(outState);
     }
 }

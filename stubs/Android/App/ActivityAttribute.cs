@@ -17,6 +17,5 @@ namespace Android.App
         public bool MainLauncher { get; set; }
         public ScreenOrientation ScreenOrientation { get; set; }
         public SoftInput WindowSoftInputMode { get; set; }
-        public ConfigChanges ConfigurationChanges { get; set; }
     }
 }

@@ -7,7 +7,6 @@ using System.Runtime.CompilerServices;
 using Android.Content;
 using Android.Content.PM;
 using Android.Content.Res;
-using Android.OS;
 
 [assembly: InternalsVisibleTo("DeviceHost")]
 
@@ -36,12 +35,6 @@ namespace Android.App
                     return Orientation.Portrait;
             }
             return null;
-        }
-
-        static bool HandlesRotation(Activity a)
-        {
-            ActivityAttribute manifest = Manifest(a);
-            return manifest != null && (manifest.ConfigurationChanges & ConfigChanges.Orientation) != 0;
         }
 
         internal static void Reset()
@@ -82,7 +75,7 @@ namespace Android.App
                     MoveTo(a, 0);
                 if (top != null && top.State < 2)
                 {
-                    if (top.CreatedIn != CurrentOrientation && !HandlesRotation(top))
+                    if (top.CreatedIn != CurrentOrientation)
                         Recreate(top);
                     else
                         MoveTo(top, 2);
@@ -98,15 +91,7 @@ namespace Android.App
             DeviceOrientation = DeviceOrientation == Orientation.Portrait ? Orientation.Landscape : Orientation.Portrait;
             Activity top = Top;
             if (top != null && top.CreatedIn != CurrentOrientation)
-            {
-                if (HandlesRotation(top))
-                {
-                    top.CreatedIn = CurrentOrientation;
-                    top.OnConfigurationChanged(top.Resources.Configuration);
-                }
-                else
-                    Recreate(top);
-            }
+                Recreate(top);
             Settle();
         }
 
@@ -117,13 +102,7 @@ namespace Android.App
                 throw new ActivityNotFoundException("No activity to handle " + (type?.FullName ?? intent.Action));
             ResourceTable.Use(type.Assembly);
             Activity top = Top;
-            if ((intent.Flags & ActivityFlags.ClearTask) != 0)
-            {
-                foreach (Activity a in Activities.Where(a => !a.IsFinishing).Reverse().ToList())
-                    Destroy(a);
-                top = null;
-            }
-            else if ((intent.Flags & ActivityFlags.ClearTop) != 0)
+            if ((intent.Flags & ActivityFlags.ClearTop) != 0)
             {
                 Activity existing = Activities.LastOrDefault(a => !a.IsFinishing && a.GetType() == type);
                 if (existing != null)
@@ -150,29 +129,26 @@ namespace Android.App
             created.Intent = intent;
             created.Title = Manifest(created)?.Label ?? type.Name;
             Activities.Add(created);
-            Create(created, null);
+            Create(created);
         }
 
-        static void Create(Activity a, Bundle state)
+        static void Create(Activity a)
         {
             a.CreatedIn = CurrentOrientation;
-            a.Window.SetSoftInputMode(Manifest(a)?.WindowSoftInputMode ?? 0);
-            a.Create(state);
+            a.Create();
             if (!a.IsFinishing)
                 MoveTo(a, 2);
         }
 
         static void Recreate(Activity a)
         {
-            Bundle state = new Bundle();
             MoveTo(a, Math.Min(a.State, 1));
-            a.SaveInstanceState(state);
             Destroy(a);
             Activity created = (Activity)Activator.CreateInstance(a.GetType());
             created.Intent = a.Intent;
             created.Title = a.Title;
             Activities.Add(created);
-            Create(created, state);
+            Create(created);
         }
 
         static void Destroy(Activity a)

@@ -17,12 +17,7 @@ namespace Android.App
             Owner = context as Activity ?? ActivityStack.Top;
         }
 
-        public Dialog(Context context, int themeResId) : this(context)
-        {
-        }
-
         public event EventHandler DismissEvent;
-        public event EventHandler CancelEvent;
 
         public Context Context { get; private set; }
         public Window Window { get; } = new Window();
@@ -51,13 +46,6 @@ namespace Android.App
         {
             if (Showing.Remove(this))
                 DismissEvent?.Invoke(this, EventArgs.Empty);
-        }
-
-        public virtual void Cancel()
-        {
-            if (IsShowing)
-                CancelEvent?.Invoke(this, EventArgs.Empty);
-            Dismiss();
         }
 
         internal static void DismissAll(Activity owner)

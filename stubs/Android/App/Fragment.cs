@@ -9,10 +9,7 @@ namespace Android.App
 {
     public enum DialogFragmentStyle
     {
-        Normal = 0,
-        NoTitle = 1,
-        NoFrame = 2,
-        NoInput = 3
+        NoFrame = 2
     }
 
     public partial class Fragment : Java.Lang.Object
@@ -34,26 +31,19 @@ namespace Android.App
         public virtual void OnDestroyView()
         {
         }
-
-        public virtual void OnDestroy()
-        {
-        }
     }
 
     public partial class DialogFragment : Fragment
     {
-        int theme;
-
         public Dialog Dialog { get; private set; }
 
         public void SetStyle(DialogFragmentStyle style, int theme)
         {
-            this.theme = theme;
         }
 
         public virtual Dialog OnCreateDialog(Bundle savedInstanceState)
         {
-            return new Dialog(Activity, theme);
+            return new Dialog(Activity);
         }
 
         public void Show(FragmentManager manager, string tag)
@@ -62,7 +52,6 @@ namespace Android.App
             OnCreate(null);
             Dialog = OnCreateDialog(null);
             Dialog.DismissEvent += (sender, e) => Closed();
-            Dialog.CancelEvent += (sender, e) => OnCancel(Dialog);
             View = OnCreateView(LayoutInflater.From(Activity), null, null);
             if (View != null)
                 Dialog.SetContentView(View);
@@ -84,15 +73,10 @@ namespace Android.App
         {
         }
 
-        public virtual void OnCancel(IDialogInterface dialog)
-        {
-        }
-
         void Closed()
         {
             OnDismiss(Dialog);
             OnDestroyView();
-            OnDestroy();
             View = null;
         }
     }

@@ -5,7 +5,6 @@ namespace Android.Content
 {
     public interface IDialogInterface
     {
-        void Cancel();
         void Dismiss();
     }
 

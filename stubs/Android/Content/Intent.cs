@@ -9,10 +9,6 @@ namespace Android.Content
     {
         private readonly Dictionary<string, object> extras = new Dictionary<string, object>();
 
-        public Intent()
-        {
-        }
-
         public Intent(string action)
         {
             Action = action;
@@ -20,21 +16,16 @@ namespace Android.Content
 
         public Intent(Context packageContext, Type type)
         {
-            PackageContext = packageContext;
             ComponentType = type;
         }
 
         public string Action { get; set; }
-
-        internal Context PackageContext { get; set; }
 
         internal Type ComponentType { get; set; }
 
         public Intent PutExtra(string name, string value) => Put(name, value);
 
         public Intent PutExtra(string name, int value) => Put(name, value);
-
-        public Intent PutExtra(string name, long value) => Put(name, value);
 
         public Intent PutExtra(string name, double value) => Put(name, value);
 

@@ -12,7 +12,6 @@ namespace Android.Content
     public interface ISharedPreferences
     {
         string GetString(string key, string defValue);
-        int GetInt(string key, int defValue);
         long GetLong(string key, long defValue);
         ISharedPreferencesEditor Edit();
     }
@@ -20,7 +19,6 @@ namespace Android.Content
     public interface ISharedPreferencesEditor
     {
         ISharedPreferencesEditor PutString(string key, string value);
-        ISharedPreferencesEditor PutInt(string key, int value);
         ISharedPreferencesEditor PutLong(string key, long value);
         bool Commit();
     }
@@ -39,8 +37,7 @@ namespace Android.Content
             foreach (XElement e in XDocument.Load(path).Root.Elements())
             {
                 string value = (string)e.Attribute("value");
-                values[(string)e.Attribute("name")] = e.Name.LocalName == "int" ? int.Parse(value, CultureInfo.InvariantCulture)
-                    : e.Name.LocalName == "long" ? long.Parse(value, CultureInfo.InvariantCulture) : (object)e.Value;
+                values[(string)e.Attribute("name")] = e.Name.LocalName == "long" ? long.Parse(value, CultureInfo.InvariantCulture) : (object)e.Value;
             }
         }
 
@@ -70,7 +67,6 @@ namespace Android.Content
         }
 
         public string GetString(string key, string defValue) => Get(key, defValue);
-        public int GetInt(string key, int defValue) => Get(key, defValue);
         public long GetLong(string key, long defValue) => Get(key, defValue);
 
         public ISharedPreferencesEditor Edit()
@@ -86,7 +82,7 @@ namespace Android.Content
                     values[change.Key] = change.Value;
                 XElement map = new XElement("map", values.Select(p => p.Value is string
                     ? new XElement("string", new XAttribute("name", p.Key), p.Value)
-                    : new XElement(p.Value is int ? "int" : "long", new XAttribute("name", p.Key), new XAttribute("value", p.Value))));
+                    : new XElement("long", new XAttribute("name", p.Key), new XAttribute("value", p.Value))));
                 Directory.CreateDirectory(Path.GetDirectoryName(path));
                 new XDocument(map).Save(path);
             }
@@ -109,7 +105,6 @@ namespace Android.Content
             }
 
             public ISharedPreferencesEditor PutString(string key, string value) => Put(key, value);
-            public ISharedPreferencesEditor PutInt(string key, int value) => Put(key, value);
             public ISharedPreferencesEditor PutLong(string key, long value) => Put(key, value);
 
             public bool Commit()

@@ -15,10 +15,6 @@ namespace Android.Graphics
         public static Color Red => new Color(unchecked((int)0xFFFF0000));
         public static Color Green => new Color(unchecked((int)0xFF00FF00));
 
-        public byte A => (byte)(argb >> 24);
-        public byte R => (byte)(argb >> 16);
-        public byte B => (byte)argb;
-
         public static Color Argb(int alpha, int red, int green, int blue)
         {
             return new Color(((alpha & 0xFF) << 24) | ((red & 0xFF) << 16) | ((green & 0xFF) << 8) | (blue & 0xFF));

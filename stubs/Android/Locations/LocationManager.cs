@@ -5,21 +5,12 @@ namespace Android.Locations
 {
     public partial class Location : Java.Lang.Object
     {
-        public Location(string provider)
-        {
-            Provider = provider;
-            Time = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
-        }
-
-        public string Provider { get; private set; }
         public double Latitude { get; set; }
         public double Longitude { get; set; }
-        public long Time { get; set; }
     }
 
     public partial class LocationManager : Java.Lang.Object
     {
-        public const string GpsProvider = "gps";
         static Location hostLocation;
 
         public static event EventHandler HostLocationChanged;

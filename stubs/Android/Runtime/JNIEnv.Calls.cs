@@ -183,8 +183,6 @@ namespace Android.Runtime
                 switch (m.Parameters[i])
                 {
                     case 'Z': args[i] = parms[i].Z; break;
-                    case 'I': args[i] = parms[i].I; break;
-                    case 'J': args[i] = parms[i].J; break;
                     default: args[i] = Deref(parms[i].L); break;
                 }
             }
@@ -309,10 +307,6 @@ namespace Android.Runtime
                 return "V";
             if (type == typeof(bool))
                 return "Z";
-            if (type == typeof(int))
-                return "I";
-            if (type == typeof(long))
-                return "J";
             if (type == typeof(string) || type == typeof(object))
                 return "L" + typeClasses[type].Name + ";";
             JavaClassAttribute attr = type.GetCustomAttribute<JavaClassAttribute>(false);

@@ -12,24 +12,12 @@ namespace Android.Runtime
             this.value = value ? 1 : 0;
         }
 
-        public JValue(int value)
-        {
-            this.value = value;
-        }
-
-        public JValue(long value)
-        {
-            this.value = value;
-        }
-
         public JValue(IntPtr value)
         {
             this.value = (long)value;
         }
 
         internal bool Z => value != 0;
-        internal int I => (int)value;
-        internal long J => value;
         internal IntPtr L => (IntPtr)value;
     }
 }

@@ -7,6 +7,5 @@ namespace Android.Runtime
     public sealed partial class PreserveAttribute : Attribute
     {
         public bool AllMembers { get; set; }
-        public bool Conditional { get; set; }
     }
 }

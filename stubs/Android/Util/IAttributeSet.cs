@@ -5,7 +5,6 @@ namespace Android.Util
 {
     public interface IAttributeSet
     {
-        int AttributeCount { get; }
         string GetAttributeValue(string namespaceUri, string name);
     }
 
@@ -17,8 +16,6 @@ namespace Android.Util
         {
             values[(namespaceUri, name)] = value;
         }
-
-        public int AttributeCount => values.Count;
 
         public string GetAttributeValue(string namespaceUri, string name)
         {

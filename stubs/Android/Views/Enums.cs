@@ -13,21 +13,12 @@ namespace Android.Views
     [Flags]
     public enum GravityFlags
     {
-        NoGravity = 0,
-        CenterHorizontal = 1,
-        Left = 3,
-        Right = 5,
-        CenterVertical = 16,
-        Center = 17,
-        Top = 48,
-        Bottom = 80
+        Center = 17
     }
 
     [Flags]
     public enum SoftInput
     {
-        AdjustUnspecified = 0,
-        AdjustResize = 16,
-        AdjustPan = 32
+        AdjustResize = 16
     }
 }

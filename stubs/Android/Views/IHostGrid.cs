@@ -6,6 +6,7 @@ namespace Android.Views
     public interface IHostGrid
     {
         IList<string> HostHeaders { get; }
+        View HostHeaderView(int column);
         IList<IList<string>> HostRows { get; }
         void HostTapRow(int row);
         View HostCellView(int row, int column);

@@ -39,29 +39,13 @@ namespace Android.Views
 
         View Create(XElement element)
         {
-            if (element.Name.LocalName == "include")
-            {
-                string layout = element.Attribute("layout")?.Value ?? "";
-                int? layoutId = ResourceTable.Find("layout", layout.Substring(layout.IndexOf('/') + 1));
-                if (layoutId == null)
-                    throw new InflateException("No layout " + layout);
-                View included = Create(ResourceFiles.Load("layout", layoutId.Value));
-                string includeId = ResourceFiles.Attr(element, "id");
-                if (includeId != null)
-                    included.Id = ResourceFiles.IdOf(includeId);
-                return included;
-            }
             Type type = ViewType(element.Name.LocalName);
             if (type == null)
                 throw new InflateException("Binary XML file: Error inflating class " + element.Name.LocalName);
             AttributeSet attrs = new AttributeSet();
             foreach (XAttribute attribute in element.Attributes())
                 attrs.Add(attribute.Name.NamespaceName, attribute.Name.LocalName, attribute.Value);
-            View view;
-            if (type.GetConstructor(new[] { typeof(Context), typeof(IAttributeSet) }) != null)
-                view = (View)Activator.CreateInstance(type, context, attrs);
-            else
-                view = (View)Activator.CreateInstance(type, context);
+            View view = (View)Activator.CreateInstance(type, context, attrs);
             string id = ResourceFiles.Attr(element, "id");
             if (id != null)
                 view.Id = ResourceFiles.IdOf(id);
@@ -89,12 +73,8 @@ namespace Android.Views
         {
             Assembly platform = typeof(View).Assembly;
             if (!tag.Contains('.'))
-                return platform.GetType("Android.Widget." + tag) ?? platform.GetType("Android.Views." + tag);
-            if (tag.StartsWith("android.", StringComparison.Ordinal))
-                return platform.GetType(string.Join(".", tag.Split('.').Select(p => char.ToUpperInvariant(p[0]) + p.Substring(1))));
-            return AppDomain.CurrentDomain.GetAssemblies()
-                .Select(a => a.GetType(tag, false, true))
-                .FirstOrDefault(t => t != null && typeof(View).IsAssignableFrom(t));
+                return platform.GetType("Android.Widget." + tag);
+            return platform.GetType(string.Join(".", tag.Split('.').Select(p => char.ToUpperInvariant(p[0]) + p.Substring(1))));
         }
     }
 

@@ -18,12 +18,6 @@ namespace Android.Views
 
     internal class Menu : IMenu
     {
-        internal Menu(Context context)
-        {
-            Context = context;
-        }
-
-        internal Context Context { get; private set; }
         internal List<MenuItem> Items { get; } = new List<MenuItem>();
     }
 
@@ -31,7 +25,6 @@ namespace Android.Views
     {
         public int ItemId { get; internal set; }
         internal string Title { get; set; }
-        internal Menu SubMenu { get; set; }
     }
 
     public partial class MenuInflater : Java.Lang.Object
@@ -52,19 +45,10 @@ namespace Android.Views
         {
             foreach (XElement child in element.Elements())
             {
-                if (child.Name.LocalName == "group")
-                {
-                    Fill(menu, child);
-                    continue;
-                }
                 if (child.Name.LocalName != "item")
                     continue;
                 string id = ResourceFiles.Attr(child, "id");
-                MenuItem item = new MenuItem { ItemId = id == null ? 0 : ResourceFiles.IdOf(id), Title = ResourceFiles.Attr(child, "title") };
-                foreach (XElement sub in child.Elements())
-                    if (sub.Name.LocalName == "menu")
-                        Fill(item.SubMenu = new Menu(menu.Context), sub);
-                menu.Items.Add(item);
+                menu.Items.Add(new MenuItem { ItemId = id == null ? 0 : ResourceFiles.IdOf(id), Title = ResourceFiles.Attr(child, "title") });
             }
         }
     }

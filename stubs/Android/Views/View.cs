@@ -27,7 +27,6 @@ namespace Android.Views
         }
 
         public event EventHandler Click;
-        public event EventHandler<FocusChangeEventArgs> FocusChange;
 
         public Context Context { get; private set; }
         public int Id { get; set; }
@@ -38,8 +37,6 @@ namespace Android.Views
         public string ContentDescription { get; set; }
         public ViewGroup.LayoutParams LayoutParameters { get; set; }
         public Drawable Background { get; set; }
-        public int Left { get; private set; }
-        public int Top { get; private set; }
         public int Width { get; private set; }
         public int Height { get; private set; }
         public Resources Resources => Context.Resources;
@@ -57,12 +54,7 @@ namespace Android.Views
 
         public bool RequestFocus()
         {
-            View old = focused;
-            if (old == this)
-                return true;
             focused = this;
-            old?.FocusChange?.Invoke(old, new FocusChangeEventArgs(false));
-            FocusChange?.Invoke(this, new FocusChangeEventArgs(true));
             return true;
         }
 
@@ -83,9 +75,7 @@ namespace Android.Views
 
         public void Layout(int l, int t, int r, int b)
         {
-            bool changed = l != Left || t != Top || r - l != Width || b - t != Height;
-            Left = l;
-            Top = t;
+            bool changed = r - l != Width || b - t != Height;
             Width = r - l;
             Height = b - t;
             OnLayout(changed, l, t, r, b);
@@ -121,12 +111,6 @@ namespace Android.Views
 
         public partial class FocusChangeEventArgs : EventArgs
         {
-            public FocusChangeEventArgs(bool hasFocus)
-            {
-                HasFocus = hasFocus;
-            }
-
-            public bool HasFocus { get; private set; }
         }
     }
 

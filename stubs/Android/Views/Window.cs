@@ -3,11 +3,8 @@ namespace Android.Views
 {
     public partial class Window : Java.Lang.Object
     {
-        public SoftInput SoftInputMode { get; private set; }
-
         public void SetSoftInputMode(SoftInput mode)
         {
-            SoftInputMode = mode;
         }
     }
 }

@@ -18,7 +18,6 @@ namespace Android.Widget
         }
 
         internal Color? ColorFilter { get; private set; }
-        internal ScaleType Scale { get; private set; }
         internal Bitmap Bitmap { get; private set; }
         internal string ResourceName { get; private set; }
 
@@ -29,7 +28,6 @@ namespace Android.Widget
 
         public void SetScaleType(ScaleType scaleType)
         {
-            Scale = scaleType;
         }
 
         public void SetImageBitmap(Bitmap bm)

@@ -1,4 +1,4 @@
-// Stand-in for Android.Widget's LinearLayout, FrameLayout, RelativeLayout and ScrollView: view groups that stack their children.
+// Stand-in for Android.Widget's LinearLayout and FrameLayout: view groups that stack their children.
 using Android.Content;
 using Android.Util;
 using Android.Views;
@@ -30,28 +30,6 @@ namespace Android.Widget
         }
 
         public FrameLayout(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-    }
-
-    public partial class RelativeLayout : ViewGroup
-    {
-        public RelativeLayout(Context context) : base(context)
-        {
-        }
-
-        public RelativeLayout(Context context, IAttributeSet attrs) : base(context, attrs)
-        {
-        }
-    }
-
-    public partial class ScrollView : FrameLayout
-    {
-        public ScrollView(Context context) : base(context)
-        {
-        }
-
-        public ScrollView(Context context, IAttributeSet attrs) : base(context, attrs)
         {
         }
     }

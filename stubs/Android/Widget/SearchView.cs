@@ -30,7 +30,7 @@ namespace Android.Widget
             if (query == this.query)
                 return;
             this.query = query;
-            QueryTextChange?.Invoke(this, new QueryTextChangeEventArgs(false, query));
+            QueryTextChange?.Invoke(this, new QueryTextChangeEventArgs(query));
         }
 
         public override bool PerformClick()
@@ -41,13 +41,11 @@ namespace Android.Widget
 
         public partial class QueryTextChangeEventArgs : EventArgs
         {
-            public QueryTextChangeEventArgs(bool handled, string newText)
+            public QueryTextChangeEventArgs(string newText)
             {
-                Handled = handled;
                 NewText = newText;
             }
 
-            public bool Handled { get; set; }
             public string NewText { get; private set; }
         }
     }

@@ -34,7 +34,7 @@ namespace Android.Widget
             {
                 string old = text;
                 text = value ?? "";
-                TextChanged?.Invoke(this, new TextChangedEventArgs(text, 0, old.Length, text.Length));
+                TextChanged?.Invoke(this, new TextChangedEventArgs(text));
             }
         }
 
@@ -45,7 +45,6 @@ namespace Android.Widget
         public IKeyListener KeyListener { get; set; }
         public bool ShowSoftInputOnFocus { get; set; }
         internal Color TextColor { get; private set; }
-        internal int Lines { get; private set; }
 
         public void SetTextColor(Color color)
         {
@@ -54,7 +53,6 @@ namespace Android.Widget
 
         public void SetLines(int lines)
         {
-            Lines = lines;
         }
 
         public void SetScroller(Scroller s)

@@ -2,6 +2,8 @@
 // $HOME/printers). Bytes received are appended to received.zpl; formats (^DF) and graphics (~DG)
 // downloaded are stored as files named by their printer path (E:LABEL.ZPL); the file "language"
 // names its language (ZPL when absent); the file "status" may say paper out, paused or head open.
+// Formats received wait in the receive buffer (the file "buffer" counts them); a ready printer
+// prints one of them each time its status is read.
 using System;
 using System.IO;
 using System.Linq;
@@ -38,6 +40,16 @@ namespace Zebra.Sdk.Comm
 
         internal string[] FileNames => Directory.GetFiles(Folder).Select(Path.GetFileName).Where(n => PrinterFile.IsMatch(n)).OrderBy(n => n).ToArray();
 
+        internal int TakeBuffered(bool ready)
+        {
+            int buffered = int.Parse(ReadSetting("buffer") ?? "0");
+            if (ready && buffered > 0)
+            {
+                File.WriteAllText(Path.Combine(Folder, "buffer"), (buffered - 1).ToString());
+            }
+            return buffered;
+        }
+
         internal void Receive(byte[] data)
         {
             using (FileStream received = new FileStream(Path.Combine(Folder, ReceivedFile), FileMode.Append))
@@ -46,7 +58,9 @@ namespace Zebra.Sdk.Comm
             }
 
             string text = Encoding.UTF8.GetString(data);
-            foreach (Match format in Format.Matches(text))
+            MatchCollection formats = Format.Matches(text);
+            File.WriteAllText(Path.Combine(Folder, "buffer"), (int.Parse(ReadSetting("buffer") ?? "0") + formats.Count).ToString());
+            foreach (Match format in formats)
             {
                 Match name = FormatName.Match(format.Value);
                 if (name.Success)

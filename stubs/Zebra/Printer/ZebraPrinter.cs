@@ -57,7 +57,7 @@ namespace Zebra.Sdk.Printer
 
         public PrinterLanguage PrinterControlLanguage { get; }
 
-        public PrinterStatus CurrentStatus => new PrinterStatus(Device.Status);
+        public PrinterStatus CurrentStatus => new PrinterStatus(Device);
 
         private PrinterDevice Device => ((PrinterConnection)Connection).Device;
 

@@ -50,25 +50,20 @@ namespace Zebra.Sdk.Printer
             }
             throw new ArgumentException("No printer language " + name);
         }
-
-        public override string ToString()
-        {
-            return name;
-        }
     }
 
     public class PrinterStatus
     {
         private readonly string status;
 
-        internal PrinterStatus(string status)
+        internal PrinterStatus(Zebra.Sdk.Comm.PrinterDevice device)
         {
-            this.status = status.ToLowerInvariant();
+            status = device.Status.ToLowerInvariant();
+            NumberOfFormatsInReceiveBuffer = device.TakeBuffered(IsReadyToPrint);
         }
 
         public bool IsReadyToPrint => !(status.Contains("paper out") || status.Contains("paused") || status.Contains("head open"));
 
-        // The stand-in printer takes each format off its receive buffer as it arrives.
-        public int NumberOfFormatsInReceiveBuffer => 0;
+        public int NumberOfFormatsInReceiveBuffer { get; }
     }
 }

@@ -7,10 +7,6 @@ namespace Zebra.Sdk.Settings
     [Register("com/zebra/sdk/settings/SettingsException", DoNotGenerateAcw = true)]
     public partial class SettingsException : Java.Lang.Exception
     {
-        public SettingsException(string message) : base(message)
-        {
-        }
-
         protected SettingsException(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }

@@ -4,7 +4,7 @@ using Syncfusion.SfDataGrid;
 namespace CyreTo.DatagridStyle
 {
     /// <summary>
-    /// Grid theme with an indigo header, used by the popup grids.
+    /// Grid theme with an indigo header, used by the popup grids and the cheques list.
     /// </summary>
     public class Indego : DataGridStyle
     {

@@ -19,7 +19,7 @@ namespace TaldeRel.Data
     /// </summary>
     public class RestService : IRestService
     {
-        public const string DefaultServer = "http://127.0.0.1:5080/";
+        const string DefaultServer = "http://127.0.0.1:5080/";
         HttpClient client;
 
         public RestService()

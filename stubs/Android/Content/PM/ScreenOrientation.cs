@@ -1,6 +1,4 @@
-// Stand-in for Android.Content.PM's ScreenOrientation and ConfigChanges: what an [Activity] fixes or handles itself.
-using System;
-
+// Stand-in for Android.Content.PM.ScreenOrientation: the orientation an [Activity] fixes.
 namespace Android.Content.PM
 {
     public enum ScreenOrientation
@@ -8,12 +6,5 @@ namespace Android.Content.PM
         Unspecified = -1,
         Landscape = 0,
         Portrait = 1
-    }
-
-    [Flags]
-    public enum ConfigChanges
-    {
-        Orientation = 128,
-        ScreenSize = 1024
     }
 }

@@ -5,17 +5,14 @@ namespace Android.Hardware.Usb
 {
     public partial class UsbDevice : Java.Lang.Object, IParcelable
     {
-        internal UsbDevice(string deviceName, int vendorId, int productId)
+        internal UsbDevice(string deviceName, int vendorId)
         {
             DeviceName = deviceName;
             VendorId = vendorId;
-            ProductId = productId;
         }
 
         public string DeviceName { get; }
 
         public int VendorId { get; }
-
-        public int ProductId { get; }
     }
 }

@@ -24,7 +24,7 @@ namespace Android.Hardware.Usb
                     {
                         throw new FormatException("USB_DEVICES entry is not vendorId:productId:name: " + entry);
                     }
-                    UsbDevice device = new UsbDevice(parts[2], int.Parse(parts[0], NumberStyles.HexNumber), int.Parse(parts[1], NumberStyles.HexNumber));
+                    UsbDevice device = new UsbDevice(parts[2], int.Parse(parts[0], NumberStyles.HexNumber));
                     devices[device.DeviceName] = device;
                 }
                 return devices;

@@ -9,11 +9,6 @@ namespace Android.Runtime.Vm
         public JThrowable(string message) : base(message)
         {
         }
-
-        public string getMessage()
-        {
-            return Message;
-        }
     }
 
     [JavaClass("java/lang/Exception")]

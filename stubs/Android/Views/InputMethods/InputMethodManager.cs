@@ -11,9 +11,7 @@ namespace Android.Views.InputMethods
 
     public enum HideSoftInputFlags
     {
-        None = 0,
-        ImplicitOnly = 1,
-        NotAlways = 2
+        None = 0
     }
 
     public partial class InputMethodManager : Java.Lang.Object

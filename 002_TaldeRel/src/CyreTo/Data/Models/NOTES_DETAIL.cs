@@ -14,9 +14,5 @@ namespace CyreTo.Data.Models
         public Guid FILE_NO { set; get; }
         public long NOTE_NO { set; get; }
         public int NOTE_KIND { set; get; }
-        public decimal AMOUNT { set; get; }
-        public string C_DOC_NO { set; get; }
-        public DateTime C_CHEQUE_DATE { set; get; }
-        public string C_BANK_NO { set; get; }
     }
 }

@@ -8,9 +8,6 @@ namespace TaldeRel.Data.Models
     public class ExceptionLog
     {
         public Guid Oid { get; set; }
-        public string IMEI { get; set; }
         public string Message { get; set; }
-        public string StackTrace { get; set; }
-        public DateTime CreateDate { get; set; }
     }
 }

@@ -21,13 +21,10 @@ namespace Android.Support.V7.App
         internal ActionBar(Toolbar toolbar)
         {
             Toolbar = toolbar;
-            ShowTitle = true;
         }
 
         internal Toolbar Toolbar { get; private set; }
         internal bool HomeAsUp { get; private set; }
-        internal bool ShowHome { get; private set; }
-        internal bool ShowTitle { get; private set; }
 
         public void SetDisplayHomeAsUpEnabled(bool showHomeAsUp)
         {
@@ -36,12 +33,10 @@ namespace Android.Support.V7.App
 
         public void SetDisplayShowHomeEnabled(bool showHome)
         {
-            ShowHome = showHome;
         }
 
         public void SetDisplayShowTitleEnabled(bool showTitle)
         {
-            ShowTitle = showTitle;
         }
     }
 }

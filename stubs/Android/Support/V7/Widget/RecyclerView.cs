@@ -53,12 +53,11 @@ namespace Android.Support.V7.Widget
                 return;
             for (int position = 0; position < adapter.ItemCount; position++)
             {
-                ViewHolder holder = adapter.OnCreateViewHolder(this, adapter.GetItemViewType(position));
+                ViewHolder holder = adapter.OnCreateViewHolder(this, 0);
                 holder.Position = position;
                 adapter.OnBindViewHolder(holder, position);
                 holders.Add(holder);
                 AddView(holder.ItemView);
-                adapter.OnViewAttachedToWindow(holder);
             }
         }
 
@@ -77,15 +76,6 @@ namespace Android.Support.V7.Widget
             public abstract ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType);
 
             public abstract void OnBindViewHolder(ViewHolder holder, int position);
-
-            public virtual int GetItemViewType(int position)
-            {
-                return 0;
-            }
-
-            public virtual void OnViewAttachedToWindow(Java.Lang.Object holder)
-            {
-            }
 
             public virtual void OnViewDetachedFromWindow(Java.Lang.Object holder)
             {
@@ -123,9 +113,6 @@ namespace Android.Support.V7.Widget
     {
         public GridLayoutManager(Context context, int spanCount)
         {
-            SpanCount = spanCount;
         }
-
-        public int SpanCount { get; set; }
     }
 }

@@ -17,7 +17,7 @@ namespace Android.Support.V7.Widget
         }
 
         public IMenu Menu => ToolbarMenu;
-        internal Menu ToolbarMenu => toolbarMenu ?? (toolbarMenu = new Menu(Context));
+        internal Menu ToolbarMenu => toolbarMenu ?? (toolbarMenu = new Menu());
         internal Android.App.Activity Host { get; set; }
         Menu toolbarMenu;
 
