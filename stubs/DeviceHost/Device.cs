@@ -123,7 +123,10 @@ namespace DeviceHost
             IHostGrid g = Grid(grid);
             if (row < 0 || row >= g.HostRows.Count || column < 0 || column >= g.HostHeaders.Count)
                 throw new HostException("no cell " + row + "," + column);
-            Act(() => Click(g.HostCellView(row, column)));
+            View cell = g.HostCellView(row, column);
+            if (cell == null || cell.Visibility != ViewStates.Visible)
+                throw new HostException("cell " + row + "," + column + " is hidden");
+            Act(() => Click(cell));
         }
 
         public void Pick(string selector, int position)
