@@ -63,6 +63,13 @@ namespace CyreTo
             return column;
         }
 
+        protected GridTextColumn cellColumn(string mappingName, string headerText, Type cellType)
+        {
+            GridTextColumn column = createGridTextColumn(mappingName, headerText);
+            column.UserCellType = cellType;
+            return column;
+        }
+
         /// <summary>
         /// Builds a list screen: layout, toolbar with the title, shortcut bar, and an empty grid in
         /// linear1 whose rows come from Rows. With no company file open

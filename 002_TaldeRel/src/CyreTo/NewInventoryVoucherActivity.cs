@@ -69,13 +69,6 @@ namespace CyreTo
             return created;
         }
 
-        GridTextColumn cellColumn(string mappingName, string headerText, Type cellType)
-        {
-            GridTextColumn column = createGridTextColumn(mappingName, headerText);
-            column.UserCellType = cellType;
-            return column;
-        }
-
         protected override System.Collections.IEnumerable Rows()
         {
             return lines();

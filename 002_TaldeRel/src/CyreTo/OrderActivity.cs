@@ -51,13 +51,6 @@ namespace CyreTo
             showLines();
         }
 
-        GridTextColumn cellColumn(string mappingName, string headerText, Type cellType)
-        {
-            GridTextColumn column = createGridTextColumn(mappingName, headerText);
-            column.UserCellType = cellType;
-            return column;
-        }
-
         protected override System.Collections.IEnumerable Rows()
         {
             return lines();

@@ -37,13 +37,6 @@ namespace CyreTo
             dataGrid.ItemsSource = Rows();
         }
 
-        GridTextColumn cellColumn(string mappingName, string headerText, Type cellType)
-        {
-            GridTextColumn column = createGridTextColumn(mappingName, headerText);
-            column.UserCellType = cellType;
-            return column;
-        }
-
         protected override IEnumerable Rows()
         {
             if (route == null)
