@@ -96,6 +96,7 @@ namespace Tests
                 Assert.Contains("^FD" + papi.getHexString("كشف حساب") + "^FS", label);
                 Assert.Contains("^FD05/01/2025^FS", label);
                 Assert.Contains("^FDahmad^FS", label);
+                Assert.Contains("^FB300,1,,r,^FH^FD200^FS", label);
             }
             Assert.DoesNotContain(papi.getHexString(" رقم الفاتورة: "), labels[0]);
             Assert.Contains(papi.getHexString(" رقم الفاتورة: ") + "^FS^FO20,240^FB380,1,,r,^FH^FD5001^FS", labels[1]);
@@ -103,6 +104,10 @@ namespace Tests
             Assert.Equal(2, Regex.Matches(File.ReadAllText(Received), @"\^XA\^FO0,10\^GFA,7560,").Count);
 
             Assert.StartsWith("== CyreTo.AccountActivity", Do(d => d.Back()));
+            Assert.StartsWith("== CyreTo.HomeActivity", Do(d => d.Back()));
+            device.Tap("imageMyAccount");
+            device.TapRow("grid", 1);
+            Assert.Contains("txtViewActivityTitle \"كشف حساب الموظفين\"", Do(d => d.Back()));
         }
 
         [Fact]

@@ -189,11 +189,11 @@ namespace CyreTo
 
         public override void OnBackPressed()
         {
-            // Back always returns to AccountActivity with Kind 2, and SingleTop reuses that screen
-            // if it is already on top, instead of finishing this activity.
+            // Back returns to the AccountActivity of this statement's Kind below it; ClearTop with
+            // SingleTop brings that screen back and finishes this activity.
             Intent intent = new Intent(Application.Context, typeof(AccountActivity));
-            intent.PutExtra("Kind", 2);
-            intent.AddFlags(ActivityFlags.SingleTop);
+            intent.PutExtra("Kind", Kind);
+            intent.AddFlags(ActivityFlags.ClearTop | ActivityFlags.SingleTop);
             StartActivity(intent);
         }
 
@@ -209,7 +209,6 @@ namespace CyreTo
         /// </summary>
         string AccTransCode()
         {
-            int _decimalPlaces = -1;
             PrintAPI papi = new PrintAPI();
             // The label length must be known before any field is placed, because ^LL goes in the
             // opening lines. It is taken from a separate pass over the same transactions.
@@ -291,7 +290,7 @@ namespace CyreTo
             strZPL = strZPL + "^FO310," + y + "^FB250,1,,r,^FH^FD" + papi.getHexString("مجموع الدائن: ") + "^FS" +
                               "^FO310," + (y + 1) + "^FB250,1,,r,^FH^FD" + papi.getHexString(" مجموع الدائن: ") + "^FS" +
                               "^FO311," + y + "^FB250,1,,r,^FH^FD" + papi.getHexString(" مجموع الدائن: ") + "^FS" +
-                              "^FO20," + y + "^FB300,1,,r,^FH^FD" + (accTrans.Sum(x => x.CREDIT ?? 0) * (decimal)_decimalPlaces).ToString() + "^FS";
+                              "^FO20," + y + "^FB300,1,,r,^FH^FD" + accTrans.Sum(x => x.CREDIT ?? 0).ToString() + "^FS";
 
 
             y += 40;
@@ -329,7 +328,6 @@ namespace CyreTo
         /// </summary>
         string AccTransDetailedCode()
         {
-            int _decimalPlaces = -1;
             PrintAPI papi = new PrintAPI();
             int p = getDetailedReportLength(dbr.GetAccTrans(ID, Kind));
             string strZPL = "^XA\n" +
@@ -435,7 +433,7 @@ namespace CyreTo
             strZPL = strZPL + "^FO310," + y + "^FB250,1,,r,^FH^FD" + papi.getHexString("مجموع الدائن: ") + "^FS" +
                               "^FO310," + (y + 1) + "^FB250,1,,r,^FH^FD" + papi.getHexString(" مجموع الدائن: ") + "^FS" +
                               "^FO311," + y + "^FB250,1,,r,^FH^FD" + papi.getHexString(" مجموع الدائن: ") + "^FS" +
-                              "^FO20," + y + "^FB300,1,,r,^FH^FD" + (accTrans.Sum(x => x.CREDIT ?? 0) * (decimal)_decimalPlaces).ToString() + "^FS";
+                              "^FO20," + y + "^FB300,1,,r,^FH^FD" + accTrans.Sum(x => x.CREDIT ?? 0).ToString() + "^FS";
 
 
             y += 40;
