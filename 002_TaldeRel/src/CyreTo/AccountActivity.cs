@@ -37,7 +37,6 @@ namespace CyreTo
             dataGrid.Columns.Add(createGridTextColumn("NAME", "الاسم"));
             dataGrid.Columns.Add(createGridTextColumn("BALANCE", "الرصيد", "n2"));
             dataGrid.Columns.Add(createGridTextColumn("CURRENCYString", "العملة"));
-            dataGrid.ItemsSource = Rows();
         }
 
         protected override IEnumerable Rows()

@@ -33,7 +33,6 @@ namespace CyreTo
             dataGrid.Columns.Add(createGridTextColumn("CUST_NAME", "الاسم"));
             dataGrid.Columns.Add(createGridTextColumn("BANK_NAME", "البنك"));
             dataGrid.Columns.Add(createGridTextColumn("AMOUNT", "المبلغ", "n2"));
-            dataGrid.ItemsSource = Rows();
         }
 
         protected override IEnumerable Rows()

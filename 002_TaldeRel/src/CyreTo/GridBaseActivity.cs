@@ -100,8 +100,8 @@ namespace CyreTo
         }
 
         /// <summary>
-        /// Coming back to a list screen shows its rows again, with what changed in the screens
-        /// opened from it.
+        /// A list screen's rows are filled here, when it first shows and again when it comes back,
+        /// with what changed in the screens opened from it.
         /// </summary>
         protected override void OnResume()
         {

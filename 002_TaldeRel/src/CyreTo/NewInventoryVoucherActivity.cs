@@ -49,7 +49,6 @@ namespace CyreTo
             dataGrid.Columns.Add(cellColumn("UPRICE", "السعر", typeof(SampleDemo.PriceCustomGridCell)));
             dataGrid.Columns.Add(cellColumn("EXP_DATE", "تاريخ الانتهاء", typeof(SampleDemo.DateCustomGridCell)));
             dataGrid.Columns.Add(cellColumn("", "حذف", typeof(SampleDemo.DeleteCell)));
-            dataGrid.ItemsSource = lines();
             editBarcode = FindViewById<EditText>(Resource.Id.editBarcode);
             FindViewById<Button>(Resource.Id.btnOk).Click += BtnOk_Click;
         }

@@ -34,7 +34,6 @@ namespace CyreTo
             dataGrid.Columns.Add(createGridTextColumn("AMOUNT", "المبلغ", "n2"));
             dataGrid.Columns.Add(createGridTextColumn("CurrencyString", "العملة"));
             dataGrid.Columns.Add(createGridTextColumn("REMARK", "ملاحظات"));
-            dataGrid.ItemsSource = Rows();
         }
 
         protected override IEnumerable Rows()

@@ -40,7 +40,6 @@ namespace CyreTo
             dataGrid.Columns.Add(createGridTextColumn("ORDER_DATE", "التاريخ", "d"));
             dataGrid.Columns.Add(createGridTextColumn("CUST_NAME", "العميل"));
             dataGrid.Columns.Add(createGridTextColumn("REMARKS", "ملاحظات"));
-            dataGrid.ItemsSource = Rows();
         }
 
         protected override IEnumerable Rows()

@@ -34,7 +34,6 @@ namespace CyreTo
             dataGrid.Columns.Add(cellColumn("REMARKS", "ملاحظات", typeof(SampleDemo.RemarkCustomGridCell)));
             dataGrid.Columns.Add(cellColumn("REMARKS", "نص", typeof(SampleDemo.CustomGridCell)));
             dataGrid.Columns.Add(cellColumn("", "تسجيل الوصول", typeof(SampleDemo.CheckInCell)));
-            dataGrid.ItemsSource = Rows();
         }
 
         protected override IEnumerable Rows()

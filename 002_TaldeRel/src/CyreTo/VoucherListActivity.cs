@@ -37,7 +37,6 @@ namespace CyreTo
             dataGrid.Columns.Add(createGridTextColumn("VOUCHER_NO", "رقم السند"));
             dataGrid.Columns.Add(createGridTextColumn("VOUCHER_DATE", "التاريخ", "d"));
             dataGrid.Columns.Add(createGridTextColumn("REMARKS", "ملاحظات"));
-            dataGrid.ItemsSource = Rows();
         }
 
         protected override IEnumerable Rows()
