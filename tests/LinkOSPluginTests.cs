@@ -97,9 +97,10 @@ public class LinkOSPluginTests : IDisposable
             context.SendBroadcast(new Intent(UsbDiscovererImplementation.ACTION_USB_PERMISSION).PutExtra(UsbManager.ExtraDevice, devices["ZD410"]));
             Assert.Empty(events);
             context.SendBroadcast(new Intent(UsbDiscovererImplementation.ACTION_USB_PERMISSION).PutExtra(UsbManager.ExtraDevice, devices["ZD410"]).PutExtra(UsbManager.ExtraPermissionGranted, true));
+            UsbDiscovery.Current.FindPrinters(context, new Handler());
             context.SendBroadcast(new Intent(UsbDiscovererImplementation.ACTION_USB_DEVICE_DETACHED).PutExtra(UsbManager.ExtraDevice, devices["Mouse"]));
             Assert.Contains("granted ZD410", events);
-            Assert.Contains("detached Mouse", events);
+            Assert.Single(events, "detached Mouse");
         }
         finally
         {

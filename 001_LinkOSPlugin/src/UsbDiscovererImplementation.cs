@@ -20,6 +20,9 @@ namespace LinkOS.Plugin
         internal static PendingIntent PermissionIntent;
         internal static PendingIntent DetachIntent;
 
+        static UsbReciever usbReceiver;
+        static Context receiverContext;
+
         /// <summary>
         /// The handler passed in must also implement the Zebra SDK discovery handler, or the cast
         /// below throws InvalidCastException.
@@ -33,9 +36,11 @@ namespace LinkOS.Plugin
             // usbMgr is fetched but not used by the rest of this method.
             UsbManager usbMgr = (UsbManager)context.GetSystemService(Context.UsbService);
 
-            // A new receiver is registered on every call and never unregistered here, so repeated
-            // calls add more receivers that each raise the detach event.
-            UsbReciever usbReceiver = new UsbReciever();
+            // The previous call's receiver is unregistered, so one detach raises the event once.
+            if (usbReceiver != null)
+                receiverContext.UnregisterReceiver(usbReceiver);
+            usbReceiver = new UsbReciever();
+            receiverContext = context;
 
             DetachIntent = PendingIntent.GetBroadcast(context, 0, new Intent(ACTION_USB_DEVICE_DETACHED), 0);
             IntentFilter detachFilter = new IntentFilter(ACTION_USB_DEVICE_DETACHED);

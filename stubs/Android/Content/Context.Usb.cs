@@ -31,6 +31,14 @@ namespace Android.Content
             return null;
         }
 
+        public void UnregisterReceiver(BroadcastReceiver receiver)
+        {
+            lock (receivers)
+            {
+                receivers.RemoveAll(r => r.Key == receiver);
+            }
+        }
+
         public void SendBroadcast(Intent intent)
         {
             List<BroadcastReceiver> matching;
