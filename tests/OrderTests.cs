@@ -57,11 +57,15 @@ namespace Tests
             var order = NewOrder(1);
             Assert.Contains("طلبية رقم " + order.ORDER_NO + " - مؤسسة النور للتجارة", device.Screen());
             Assert.Equal("2001", order.CUST_NO);
+            var db = new DBRepository();
+            var water = db.getItemById("1002");
+            water.SET_NO = null;
+            db.InsertUpdate(water);
             device.Menu("اضافة اصناف");
             var picker = device.Screen();
             Assert.Contains("RecyclerView recyclerView 3 items", picker);
             Assert.Contains("ImageView imageView1[0] bitmap 85x85", picker);
-            Assert.Contains("txtPrice[1] \"سعر: 1.39\"", picker);
+            Assert.Contains("txtPrice[2] \"سعر: 1.39\"", picker);
             Tap("txtItemName[0]");
             Tap("btnQtyPlus");
             Tap("btnQtyPlus");
@@ -75,9 +79,11 @@ namespace Tests
             Tap("\"الكل\"");
             device.Type("iitemSearch", "مياه");
             Assert.Contains("txtItemName \"مياه معدنية 500 مل\"", device.Screen());
+            device.Type("iitemSearch", "zzz");
+            Assert.Contains("RecyclerView recyclerView 0 items", Tap("btnZoom"));
             device.Type("iitemSearch", "");
             Assert.Contains("ViewPager pager page 0/3", Tap("btnZoom"));
-            device.Page("pager", 2);
+            device.Page("pager", 1);
             Assert.Contains("editQty \"3\"", device.Screen());
             Tap("btnZoom");
             var chosen = Tap("\"الاصناف المختارة\"");
@@ -108,12 +114,15 @@ namespace Tests
             Assert.Contains("TotalAmount \"المجموع الكلي = 190.8\"", Edit(0, 2, "10", "1a2"));
             Assert.Contains("txtViewSum \"المجموع الكلي = 186.6\"", Edit(0, 3, "6.9", "7"));
             Assert.Contains("txttotal4 \"المجموع الكلي = 178.2\"", Edit(0, 4, "0", "10"));
+            Assert.Contains("toast: \"تعذر الحفظ: ", Edit(0, 5, "1", "-"));
             Edit(0, 5, "1", "3");
             Edit(0, 6, "", "عاجل");
             Edit(1, 2, "24", "99", "الغاء");
             var line = Lines(order)[0];
             Assert.Equal(new object[] { 12.0, 7.0, 10.0, 3.0, "عاجل" }, new object[] { line.QTY, line.UPRICE, line.DISCOUNT, line.BONUS, line.REMARKS });
             Assert.Equal(24, Lines(order)[1].QTY);
+            Edit(0, 6, "عاجل", "");
+            Assert.Equal("", Lines(order)[0].REMARKS);
 
             device.TapCell("grid", 1, 7);
             Assert.Contains("سوف يتم حذف الصنف من الطلبية هل تريد الاستمرار ؟", device.Screen());

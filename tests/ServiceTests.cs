@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -159,6 +160,7 @@ namespace Tests
             }
 
             var db = new DBRepository();
+            db.InsertUpdate(new Counters { Oid = Guid.NewGuid(), COUNT_ID = 940, CURRENT_GLOB = "0", FILE_NO = ServerFixture.File2 });
             db.SyncData(Run(() => manager.GetItems()));
             db.SyncData(Run(() => manager.GetItemsBarcode()));
             db.SyncData(Run(() => manager.GetCounters()));
@@ -170,6 +172,17 @@ namespace Tests
             db.SyncData(Run(() => manager.getOrderHeader()));
             db.SyncData(Run(() => manager.getOrderDetails()));
             Assert.Equal(8.00m, db.getItemPriceList(1).Single(i => i.ID == "1001").SALE_PRICE);
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal(8.00m, db.getItemPriceList(1).Single(i => i.ID == "1001").SALE_PRICE);
+                Assert.Equal(8.7m, db.getItem().Single(i => i.ID == "1001").SALE_PRICE);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
             Assert.Equal("2001", db.SearchBarcode("7290000000213"));
             Assert.Equal("شيكل", db.getCurrency(1));
             Assert.Equal(2, db.getBillViewWithDiscount(5001, 1).Count);

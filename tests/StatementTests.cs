@@ -10,6 +10,7 @@ using LinkOS.Plugin;
 using Newtonsoft.Json;
 using TaldeRel.Data;
 using TaldeRel.Data.Models;
+using TaldeRel.Models;
 using Xunit;
 
 namespace Tests
@@ -64,6 +65,10 @@ namespace Tests
             Assert.StartsWith("== CyreTo.HomeActivity", saved);
             Assert.Contains("toast: \"تم حفظ الاعدادات\"", saved);
             Assert.Equal(Mac, new DBRepository().getSetting().Printer);
+            var db = new DBRepository();
+            db.InsertUpdate(new ACC_TRANS { Oid = Guid.NewGuid(), FILE_NO = ServerFixture.File2, TRANS_NO = 1, TRANS_TYPE = 1, Trans_Desc = "فاتورة مبيعات", DOC_NO = 6001, DEBIT = 90, CREDIT = 0, ACCOUNT_NO = "2001", ACC_KIND = 2, TRANS_DATE = new DateTime(2025, 1, 12) });
+            const string milk = "حليب طازج 1 لتر";
+            db.InsertUpdate(new BILL_VIEW_WITH_DISCOUNT { Oid = Guid.NewGuid(), FILE_NO = ServerFixture.File1, BILL_NO = 5001, BILL_TYPE = 1, SERIAL = 3, ITEM_NO = "1003", ITEM_NAME = milk, QUANTITY_WITHOUT_BOUNS = 10, UPRICE = 4, BOUNS = 0, TOTAL_ON_VAT = 40 });
 
             device.Tap("imageAccounts");
             var statement = Do(d => d.TapRow("grid", 1));
@@ -72,6 +77,7 @@ namespace Tests
             Assert.Contains("0 |  | سند قبض | 301 | 1250.5 | 200 | 0 | 01/20/2025 | 2 | \n", statement);
             Assert.Contains("1 |  | فاتورة مبيعات | 5001 | 1450.5 | 0 | 1450.5 | 01/05/2025 | 1 | ...", statement);
             Assert.DoesNotContain("5002", statement);
+            Assert.DoesNotContain("6001", statement);
 
             device.Tap("image_sell");
             Assert.StartsWith("== CyreTo.AccTransListActivity", Do(d => d.Back()));
@@ -89,8 +95,12 @@ namespace Tests
             device.Menu("طباعة الكشف مفصلا");
             var labels = Regex.Matches(File.ReadAllText(Received), @"\^XA\n\^CW0.*?\^XZ", RegexOptions.Singleline).Select(m => m.Value).ToArray();
             Assert.Equal(2, labels.Length);
-            Assert.Contains("^LL440\n", labels[0]);
-            Assert.Contains("^LL660\n", labels[1]);
+            Assert.Contains("^LL480\n", labels[0]);
+            Assert.Contains("^FO440,440^FB110,1,,r,^FH^FD" + papi.getHexString("طباعة:"), labels[0]);
+            Assert.Contains("^LL760\n", labels[1]);
+            Assert.Contains("^FO440,720^FB110,1,,r,^FH^FD" + papi.getHexString("طباعة:"), labels[1]);
+            Assert.Contains("^FO365,480^FB190,1,,r,^FH^FD" + papi.getHexString(papi.TwoRows(milk, 12)[1]), labels[1]);
+            Assert.Contains("^FO420,520^FB140,1,,r,^FH^FD" + papi.getHexString("سند قبض") + "^FS", labels[1]);
             foreach (var label in labels)
             {
                 Assert.Contains("^FD" + papi.getHexString("كشف حساب") + "^FS", label);

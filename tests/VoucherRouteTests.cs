@@ -109,7 +109,7 @@ namespace Tests
             Assert.Equal(new[] { true, false }, visits.Select(v => v.ACHIEVED));
             Assert.Equal(new[] { "زيارة صباحية", "مغلق" }, visits.Select(v => v.REMARKS));
 
-            Cell(0, 5);
+            Assert.Contains("toast: \"تعذر تسجيل الوصول: ", Cell(0, 5));
             Assert.Empty(new DBRepository().GetData<TRACK_LOCATION>());
             device.SetLocation(31.9038, 35.2034);
             Cell(0, 5);

@@ -45,16 +45,6 @@ public class ItemImageAdapter : RecyclerView.Adapter
         if (ItemClick != null)
             ItemClick(this, ee);
     }
-    /// <summary>
-    /// Cancels any pending Glide load for the thumbnail once the card leaves the window, so a late
-    /// load cannot draw into a reused view.
-    /// </summary>
-    public override void OnViewDetachedFromWindow(Java.Lang.Object holder)
-    {
-        Glide.Clear(((ImageAdapterViewHolder)holder).Thumbnail);
-        base.OnViewDetachedFromWindow(holder);
-    }
-
     // Fill in the contents of the photo card (invoked by the layout manager):
     public override void OnBindViewHolder(RecyclerView.ViewHolder viewHolder, int position)
     {
@@ -97,8 +87,13 @@ public class ItemImageAdapter : RecyclerView.Adapter
 
     }
 
+    /// <summary>
+    /// Cancels any pending Glide load for the thumbnail once the card is recycled, so a late load
+    /// cannot draw into a reused view; a card only detached from the window keeps its image.
+    /// </summary>
     public override void OnViewRecycled(Java.Lang.Object holder)
     {
+        Glide.Clear(((ImageAdapterViewHolder)holder).Thumbnail);
         base.OnViewRecycled(holder);
 
         // Clears Glide's whole memory cache each time any card is recycled, not only that card's

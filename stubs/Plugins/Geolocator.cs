@@ -1,4 +1,4 @@
-// Stand-in for Plugin.Geolocator: the device's position, read from the fix the device host sets on Android.Locations.LocationManager.
+// Stand-in for Plugin.Geolocator: the device's position, read from the fix the device host sets on Android.Locations.LocationManager; with no fix by the timeout the request is cancelled.
 using System;
 using System.Threading;
 using System.Threading.Tasks;
@@ -59,7 +59,7 @@ namespace Plugin.Geolocator
                 if (!fix.Task.IsCompleted && await Task.WhenAny(fix.Task, Task.Delay(timeout ?? Timeout.InfiniteTimeSpan, token ?? CancellationToken.None)) != fix.Task)
                 {
                     token?.ThrowIfCancellationRequested();
-                    return null;
+                    throw new TaskCanceledException();
                 }
                 Location found = fix.Task.Result;
                 return new Position(found.Latitude, found.Longitude);

@@ -217,7 +217,7 @@ namespace CyreTo
                          "^CW0,E:TT0003M_.FNT\n" +
                             "^CF0,25\n" +
                             "^CI28\n" +
-                            "^LL" + (p + 330) + "\n";
+                            "^LL" + (p + 370) + "\n";
 
             var prefs2 = PreferenceManager.GetDefaultSharedPreferences(this);
             string user = JsonConvert.DeserializeObject<UserInfo>(prefs2.GetString("CurrentUser", "")).UserName;
@@ -334,7 +334,7 @@ namespace CyreTo
                          "^CW0,E:TT0003M_.FNT\n" +
                             "^CF0,25\n" +
                             "^CI28\n" +
-                            "^LL" + (p + 330) + "\n";
+                            "^LL" + (p + 370) + "\n";
 
             var prefs2 = PreferenceManager.GetDefaultSharedPreferences(this);
             string user = JsonConvert.DeserializeObject<UserInfo>(prefs2.GetString("CurrentUser", "")).UserName;
@@ -465,13 +465,15 @@ namespace CyreTo
 
         /// <summary>
         /// Predicts the height in dots of the transaction rows for the detailed label. Each row
-        /// adds 40 or 70, plus 40, plus 70 for every bill line of its document.
+        /// adds 40 or 70; a row with bill lines adds 80 for the invoice number and captions, plus
+        /// 40 or 80 for each line, as PrintBillView prints them.
         /// </summary>
         private int getDetailedReportLength(List<ACC_TRANS> list)
         {
             int l = 0;
             PrintAPI papi = new PrintAPI();
-            // An empty list returns 0, which leaves only the fixed 330 dots of header and totals.
+            // An empty list returns 0, which leaves only the fixed 370 dots of header, totals and
+            // footer.
             foreach (var item in list)
             {
                 string[] rows = papi.TwoRows(item.Trans_Desc, 12);
@@ -509,8 +511,10 @@ namespace CyreTo
                         bills = new DBRepository().getBillViewWithDiscount(item.DOC_NO, 33);
                         break;
                 }
-                l += 40;
-                l += bills.Count * 70;
+                if (bills.Count > 0)
+                    l += 80;
+                foreach (var bill in bills)
+                    l += String.IsNullOrEmpty(papi.TwoRows(bill.ITEM_NAME.Length > 20 ? bill.ITEM_NAME.Substring(0, 20) : bill.ITEM_NAME, 12)[1]) ? 40 : 80;
             }
             return l;
         }
@@ -565,10 +569,8 @@ namespace CyreTo
                                   "^FO100," + y + ",1^FD" + Math.Round(item.TOTAL_ON_VAT.Value) + "^FS";
                 j += 1;
 
-                // The row height is decided by splitting the name at 16 characters, not at the 12
-                // used for the printed lines above. A name of 13 to 16 characters is printed on
-                // two lines but gets the shorter 40-dot row.
-                if (String.IsNullOrEmpty(papi.TwoRows(item.ITEM_NAME, 16)[1]))
+                // A name printed on two lines gets the 80-dot row.
+                if (String.IsNullOrEmpty(name[1]))
                 {
                     strZPL = strZPL + "^FO25," + (y + 30) + "^GB540,0,2^FS";
                     y = y + 40;

@@ -188,10 +188,7 @@ namespace CyreTo
             newAdapter.ItemClick += NewAdapter_ItemClick;
 
             pager = view.FindViewById<ViewPager>(Resource.Id.pager);
-            using(ItemPagerAdapter adapter = new ItemPagerAdapter(Activity.ApplicationContext, fItems))
-            {
-                pager.Adapter = adapter;
-            }
+            pager.Adapter = new ItemPagerAdapter(Activity.ApplicationContext, fItems);
             pager.PageSelected += Pager_PageSelected;
             var sv = view.FindViewById<SearchView>(Resource.Id.iitemSearch);
             sv.QueryTextChange += Sv_QueryTextChange;
@@ -218,7 +215,7 @@ namespace CyreTo
                     editPrice.Text = "0";
 
                 }
-                else
+                else if (fItems.Count > 0)
                 {
                     recyclerView.Visibility = ViewStates.Gone;
                     pager.Visibility = ViewStates.Visible;
@@ -438,14 +435,14 @@ namespace CyreTo
 
         private void Sv_SearchClick(object sender, EventArgs e)
         {
-            SearchText = ((SearchView)sender).Query;
+            SearchText = ((SearchView)sender).Query.ToLower();
             FilterItems();
         }
 
         private void Sv_QueryTextChange(object sender, SearchView.QueryTextChangeEventArgs e)
         {
             // The filter re-runs on every keystroke, and each run clears the current selection.
-            SearchText = e.NewText;
+            SearchText = e.NewText.ToLower();
             FilterItems();
         }
         public override void OnDismiss(IDialogInterface dialog)
@@ -486,7 +483,7 @@ namespace CyreTo
             }
             else
             {
-                fItems = items.Where(x => (x.SET_NO.Value == selectedSet) && (x.NAME.ToLower().Contains(SearchText) || x.ID.ToLower().Contains(SearchText))).ToList();
+                fItems = items.Where(x => (x.SET_NO == selectedSet) && (x.NAME.ToLower().Contains(SearchText) || x.ID.ToLower().Contains(SearchText))).ToList();
             }
             
             // New adapters are built for the filtered list. The click handler has to be attached

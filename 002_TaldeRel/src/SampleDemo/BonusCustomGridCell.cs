@@ -108,8 +108,8 @@ namespace SampleDemo
                         if (ivVoucherD != null && !string.IsNullOrEmpty(this.editText.Text))
                         {
 
-                            // Text that double.Parse rejects throws here, and the empty catch
-                            // below drops it, so nothing is saved and no message is shown.
+                            // Text that double.Parse rejects throws here, and the catch below
+                            // shows it, so nothing is saved.
                             ivVoucherD.BONUS = double.Parse(this.editText.Text);
                             // This also runs when OnDraw copies the stored value into the text, so
                             // each refresh that changes the text saves the row again.
@@ -121,6 +121,7 @@ namespace SampleDemo
             }
             catch (Exception ex)
             {
+                Toast.MakeText(CrossCurrentActivity.Current.Activity, "تعذر الحفظ: " + ex.Message, ToastLength.Long).Show();
             }
 
         }

@@ -142,9 +142,11 @@ namespace SampleDemo
             var list = new int[] { 1, 3, 5, 6, 31, 33 };
             if (!list.Contains(bill.TRANS_TYPE.Value))
             {
-                // Visibility is only ever set to Invisible here and never back to visible, so a
-                // recycled cell that once hid its button keeps it hidden.
                 btnGetBillDetail.Visibility = ViewStates.Invisible;
+            }
+            else
+            {
+                btnGetBillDetail.Visibility = ViewStates.Visible;
             }
 
             base.OnDraw(canvas);

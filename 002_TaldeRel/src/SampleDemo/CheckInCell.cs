@@ -31,7 +31,17 @@ namespace SampleDemo
             alert = new AlertDialog.Builder(CrossCurrentActivity.Current.Activity);
             btnCheckIn = new Button(ctxt);
             btnCheckIn.Text = "Check In";
-            btnCheckIn.Click += async (s, e) => await GetCurrentLocationAsync();
+            btnCheckIn.Click += async (s, e) =>
+            {
+                try
+                {
+                    await GetCurrentLocationAsync();
+                }
+                catch (Exception ex)
+                {
+                    Toast.MakeText(CrossCurrentActivity.Current.Activity, "تعذر تسجيل الوصول: " + ex.Message, ToastLength.Long).Show();
+                }
+            };
             CanRenderUnLoad = false;
             AddView(btnCheckIn);
         }

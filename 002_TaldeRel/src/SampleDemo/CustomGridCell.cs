@@ -88,7 +88,7 @@ namespace SampleDemo
         /// <summary>
         /// Remarks are saved on every change, including empty text. Only the INVENTORY_VOUCHER_D
         /// branch skips empty text, because it parses a number. Any exception, including a parse
-        /// failure, is swallowed and the row is not saved.
+        /// failure, is shown and the row is not saved.
         /// </summary>
         private void editText_TextChanged(object sender, TextChangedEventArgs e)
         {
@@ -141,6 +141,7 @@ namespace SampleDemo
             }
             catch (System.Exception ex)
             {
+                Toast.MakeText(CrossCurrentActivity.Current.Activity, "تعذر الحفظ: " + ex.Message, ToastLength.Long).Show();
             }
         }
 

@@ -83,8 +83,8 @@ namespace SampleDemo
                     // Only INVENTORY_VOUCHER_D rows are saved, and empty text is ignored.
                     if (this.DataColumn.RowData.GetType() == typeof(INVENTORY_VOUCHER_D) && !string.IsNullOrEmpty(e.Text.ToString()))
                     {
-                        // A parse failure throws before the grid or model changes, and the empty
-                        // catch swallows it.
+                        // A parse failure throws before the grid or model changes, and the catch
+                        // shows it.
                         this.DataColumn.Renderer.DataGrid.View.GetItemProperties().SetValue(this.DataColumn.RowData, DateTime.Parse(e.Text.ToString()), this.DataColumn.GridColumn.MappingName);
                         INVENTORY_VOUCHER_D ivVoucherD = (INVENTORY_VOUCHER_D)DataColumn.RowData;
                         if (ivVoucherD != null && !string.IsNullOrEmpty(this.editText.Text))
@@ -99,6 +99,7 @@ namespace SampleDemo
             }
             catch (Exception ex)
             {
+                Toast.MakeText(CrossCurrentActivity.Current.Activity, "تعذر الحفظ: " + ex.Message, ToastLength.Long).Show();
             }
 
         }

@@ -118,8 +118,8 @@ namespace SampleDemo
                             var OrderHeader = dbr.getOrderHeader().Where(x => x.ORDER_NO == ivoucherD.ORDER_NO && x.ORDER_TYPE == ivoucherD.ORDER_TYPE).FirstOrDefault();
 
                             // The view is looked up in the current activity; if that activity has
-                            // no txttotal4, textView is null and the empty catch swallows the
-                            // failure after the row is saved.
+                            // no txttotal4, textView is null and the catch shows the failure after
+                            // the row is saved.
                             var textView = Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity.FindViewById<TextView>(Resource.Id.txttotal4);
                             // The line total is (UPRICE - DISCOUNT% of UPRICE) * QTY, summed and
                             // rounded to 2 places; e.g. UPRICE 20, DISCOUNT 10, QTY 3 gives (20 -
@@ -132,6 +132,7 @@ namespace SampleDemo
             }
             catch (Exception ex)
             {
+                Toast.MakeText(CrossCurrentActivity.Current.Activity, "تعذر الحفظ: " + ex.Message, ToastLength.Long).Show();
             }
 
         }

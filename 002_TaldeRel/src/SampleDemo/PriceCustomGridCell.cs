@@ -116,8 +116,8 @@ namespace SampleDemo
         }
         /// <summary>
         /// Persists every change of the cell text. Empty text is ignored, so clearing the field
-        /// writes nothing. Text that double.Parse rejects throws, and the catch swallows it,
-        /// leaving the row and the database as they were.
+        /// writes nothing. Text that double.Parse rejects throws, and the catch shows it, leaving
+        /// the row and the database as they were.
         /// </summary>
         private void editText_TextChanged(object sender, TextChangedEventArgs e)
         {
@@ -171,7 +171,7 @@ namespace SampleDemo
             }
             catch (System.Exception ex)
             {
-
+                Toast.MakeText(CrossCurrentActivity.Current.Activity, "تعذر الحفظ: " + ex.Message, ToastLength.Long).Show();
             }
         }
 

@@ -98,21 +98,21 @@ namespace SampleDemo
             if (DataColumn != null)
             {
                 DBRepository repository = new DBRepository();
-                if(DataColumn.RowData.GetType() == typeof(ORDER_DETAILS) && !string.IsNullOrEmpty(e.Text.ToString()) )
+                if(DataColumn.RowData.GetType() == typeof(ORDER_DETAILS))
                 {
                         DataColumn.Renderer.DataGrid.View.GetItemProperties().SetValue(DataColumn.RowData, e.Text.ToString(), DataColumn.GridColumn.MappingName);
                         ORDER_DETAILS invoiceReceiving = (DataColumn.RowData as ORDER_DETAILS);
-                        if(invoiceReceiving != null && !string.IsNullOrEmpty(editText.Text))
+                        if(invoiceReceiving != null)
                     {
                         invoiceReceiving.REMARKS = editText.Text;
                         repository.InsertUpdate(invoiceReceiving);
                     }
                 }
-                if (DataColumn.RowData.GetType() == typeof(ROUTE_TRACKING_D) && !string.IsNullOrEmpty(e.Text.ToString()))
+                if (DataColumn.RowData.GetType() == typeof(ROUTE_TRACKING_D))
                 {
                     DataColumn.Renderer.DataGrid.View.GetItemProperties().SetValue(DataColumn.RowData, e.Text.ToString(), DataColumn.GridColumn.MappingName);
                     ROUTE_TRACKING_D invoiceReceiving = (DataColumn.RowData as ROUTE_TRACKING_D);
-                    if (invoiceReceiving != null && !string.IsNullOrEmpty(editText.Text))
+                    if (invoiceReceiving != null)
                     {
                         invoiceReceiving.REMARKS = editText.Text;
                         repository.InsertUpdate(invoiceReceiving);
@@ -315,10 +315,9 @@ namespace SampleDemo
 
                 }
             }
-            catch (Exception )
+            catch (Exception ex)
             {
-
-               
+                Toast.MakeText(Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity, "تعذر الحفظ: " + ex.Message, ToastLength.Long).Show();
             }
         }
 

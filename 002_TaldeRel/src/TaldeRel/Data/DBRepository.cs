@@ -3,6 +3,7 @@ using Newtonsoft.Json;
 using SQLite;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using TaldeRel.Data.Models;
@@ -100,7 +101,7 @@ namespace TaldeRel.Data
                 // The 16% rate is applied in SQL and rounded to 2 places, e.g. list price 10.00
                 // becomes 11.60; an item missing from the price list never appears because of the
                 // inner join.
-                var items = database.Query<TaldeRel.Data.Models.ITEM>("select  CURRENCYString, item.file_no ,item.set_no , item.l_u_trans ,id , item.name,balance, round(ifnull(pl.sale_price ,0) *" + vatRate + " ,2) as sale_price ,selectedqty,selected,bonus,picture from item,PRICE_LIST_ITEMS pl where item.id = pl.item_id And pl.price_list_no = "+pricelist+ " and item.l_u_trans <> 'D' And item.File_no =?", currentFileNo).ToList();
+                var items = database.Query<TaldeRel.Data.Models.ITEM>("select  CURRENCYString, item.file_no ,item.set_no , item.l_u_trans ,id , item.name,balance, round(ifnull(pl.sale_price ,0) *" + vatRate.ToString(CultureInfo.InvariantCulture) + " ,2) as sale_price ,selectedqty,selected,bonus,picture from item,PRICE_LIST_ITEMS pl where item.id = pl.item_id And pl.price_list_no = "+pricelist+ " and item.l_u_trans <> 'D' And item.File_no =?", currentFileNo).ToList();
                 return items;
             }
             catch (Exception e)
@@ -110,15 +111,14 @@ namespace TaldeRel.Data
         }
 
         /// <summary>
-        /// Returns the price multiplier: 1.16 when counter 940 holds "1", otherwise 1, including
-        /// when the row is missing or the query fails. This query is not filtered by file number,
-        /// so the first matching counter row decides for every file.
+        /// Returns the price multiplier: 1.16 when counter 940 of the current file holds "1",
+        /// otherwise 1, including when the row is missing or the query fails.
         /// </summary>
         private decimal getVatRate()
         {
             try
             {
-                var used = database.ExecuteScalar<string>("select current_glob from counters where count_id = 940");
+                var used = database.ExecuteScalar<string>("select current_glob from counters where count_id = 940 And File_No =?", currentFileNo);
                 if (used == "1")
                     return (decimal)1.16;
                 else 
@@ -221,7 +221,7 @@ namespace TaldeRel.Data
 
             // Unlike the price-list query this result is not rounded, so 9.99 comes back as
             // 11.5884 when tax is on.
-            var items = database.Query<ITEM>("select  CURRENCYString, file_no ,set_no , l_u_trans ,id , name,balance, ifnull(sale_price,0) * "+vatRate+"  as sale_price,selectedqty,selected,bonus,picture from item where l_u_trans <> 'D' And File_no =?", currentFileNo).ToList();
+            var items = database.Query<ITEM>("select  CURRENCYString, file_no ,set_no , l_u_trans ,id , name,balance, ifnull(sale_price,0) * "+vatRate.ToString(CultureInfo.InvariantCulture)+"  as sale_price,selectedqty,selected,bonus,picture from item where l_u_trans <> 'D' And File_no =?", currentFileNo).ToList();
                 return items;
         }
 
@@ -310,7 +310,7 @@ namespace TaldeRel.Data
             try
             {
                 var vatRate = getVatRate();
-                var items = database.Query<ITEM>("select CURRENCYString, file_no ,set_no , l_u_trans ,id , name,balance, ifnull(sale_price,0) * "+vatRate+"  as sale_price  ,selectedqty,selected,bonus,picture from item where   l_u_trans <> 'D' And set_no =" + iTEM_NO + " and (id like ? or name like ?) And File_no =?", "%" + searchText + "%", "%" + searchText + "%", currentFileNo);
+                var items = database.Query<ITEM>("select CURRENCYString, file_no ,set_no , l_u_trans ,id , name,balance, ifnull(sale_price,0) * "+vatRate.ToString(CultureInfo.InvariantCulture)+"  as sale_price  ,selectedqty,selected,bonus,picture from item where   l_u_trans <> 'D' And set_no =" + iTEM_NO + " and (id like ? or name like ?) And File_no =?", "%" + searchText + "%", "%" + searchText + "%", currentFileNo);
                 return items;
             }
             catch (Exception)
@@ -382,7 +382,7 @@ namespace TaldeRel.Data
             {
                 var vatRate = getVatRate();
                 // This search does not exclude items flagged 'D', unlike the set-number search.
-                var items = database.Query<ITEM>("select CURRENCYString, file_no ,set_no , l_u_trans ,id , name,balance,ifnull(sale_price,0) * "+vatRate+"  as sale_price,selectedqty,selected,bonus,picture from item where (id like ? or name like ?) And File_no =?", "%" + searchText + "%", "%" + searchText + "%", currentFileNo);
+                var items = database.Query<ITEM>("select CURRENCYString, file_no ,set_no , l_u_trans ,id , name,balance,ifnull(sale_price,0) * "+vatRate.ToString(CultureInfo.InvariantCulture)+"  as sale_price,selectedqty,selected,bonus,picture from item where (id like ? or name like ?) And File_no =?", "%" + searchText + "%", "%" + searchText + "%", currentFileNo);
                 return items;
             }
             catch (Exception)
@@ -405,8 +405,8 @@ namespace TaldeRel.Data
         }
 
         /// <summary>
-        /// Needs both id and kind; otherwise null. This query is not filtered by file number, so
-        /// transactions of every file with that account come back, newest id first.
+        /// Needs both id and kind; otherwise null. Only the current file's transactions of that
+        /// account come back, newest id first.
         /// </summary>
         internal List<TaldeRel.Models.ACC_TRANS> GetAccTrans(string iD, int? kIND)
         {
@@ -414,7 +414,7 @@ namespace TaldeRel.Data
             {
                 if (iD != null && kIND.HasValue)
                 {
-                    List<TaldeRel.Models.ACC_TRANS> trans = database.Query<TaldeRel.Models.ACC_TRANS>("Select * from ACC_TRANS where acc_kind=" + kIND + " And Account_no=? Order by ID desc", iD);
+                    List<TaldeRel.Models.ACC_TRANS> trans = database.Query<TaldeRel.Models.ACC_TRANS>("Select * from ACC_TRANS where acc_kind=" + kIND + " And Account_no=? And File_No =? Order by ID desc", iD, currentFileNo);
                     return trans;
                 }
                 return null;

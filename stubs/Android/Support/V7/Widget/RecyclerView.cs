@@ -39,7 +39,6 @@ namespace Android.Support.V7.Widget
         {
             foreach (ViewHolder holder in holders)
             {
-                adapter.OnViewDetachedFromWindow(holder);
                 adapter.OnViewRecycled(holder);
                 holder.Position = -1;
             }
@@ -76,10 +75,6 @@ namespace Android.Support.V7.Widget
             public abstract ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType);
 
             public abstract void OnBindViewHolder(ViewHolder holder, int position);
-
-            public virtual void OnViewDetachedFromWindow(Java.Lang.Object holder)
-            {
-            }
 
             public virtual void OnViewRecycled(Java.Lang.Object holder)
             {
