@@ -33,9 +33,6 @@ namespace LinkOS.Plugin
 
             Context context = GetContext(androidContext);
 
-            // usbMgr is fetched but not used by the rest of this method.
-            UsbManager usbMgr = (UsbManager)context.GetSystemService(Context.UsbService);
-
             // The previous call's receiver is unregistered, so one detach raises the event once.
             if (usbReceiver != null)
                 receiverContext.UnregisterReceiver(usbReceiver);

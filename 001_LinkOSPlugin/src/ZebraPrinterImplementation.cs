@@ -56,7 +56,7 @@ namespace LinkOS.Plugin
             {
                 // Each get builds a new wrapper around the printer's current connection.
                 ConnectionImplementation connection = new ConnectionImplementation();
-                connection.Initialize((internalPrinter.Connection));
+                connection.Initialize(internalPrinter.Connection);
                 return connection;
             }
             set
@@ -164,17 +164,17 @@ namespace LinkOS.Plugin
 
         public void PrintImage(string imageFilePath, int x, int y, int width = 0, int height = 0, bool insideFormat = false)
         {
-            IZebraImageI i = ZebraImageFactory.GetImage(imageFilePath);
+            IZebraImageI image = ZebraImageFactory.GetImage(imageFilePath);
             // Only width is tested: width 0 replaces both dimensions with the image's own size,
             // discarding any height passed. For example, width 0 and height 50 on a 200x100 image
             // prints 200x100.
             if (width == 0)
             {
-                width = i.Width;
-                height = i.Height;
+                width = image.Width;
+                height = image.Height;
             }
 
-            ((Zebra.Sdk.Printer.IGraphicsUtil)this.internalPrinter).PrintImage(i, x, y, width, height, insideFormat);
+            ((Zebra.Sdk.Printer.IGraphicsUtil)this.internalPrinter).PrintImage(image, x, y, width, height, insideFormat);
         }
 
         public void StoreImage(string printerDriveAndFileName, string imageFilePath, int width, int height)
