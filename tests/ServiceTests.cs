@@ -235,7 +235,7 @@ namespace Tests
             Run(() => manager.UploadNote(note));
             Run(() => manager.UploadNoteDetail(noteLine));
 
-            Assert.True(Run(() => manager.deleteORderDetail(line)));
+            Assert.True(Run(() => manager.deleteOrderDetail(line)));
             Assert.True(Run(() => manager.deleteOrderHeader(order)));
             Assert.True(Run(() => manager.deleteNotesDetail(noteLine)));
             Assert.True(Run(() => manager.deleteNotesHeader(note)));

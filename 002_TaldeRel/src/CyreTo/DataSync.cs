@@ -65,7 +65,7 @@ namespace CyreTo
                 List<ORDER_DETAILS> details = dbr.GetOrderDetails(order) ?? new List<ORDER_DETAILS>();
                 if (order.deleteFlag)
                 {
-                    details.ForEach(d => Wait(() => manager.deleteORderDetail(d)));
+                    details.ForEach(d => Wait(() => manager.deleteOrderDetail(d)));
                     Wait(() => manager.deleteOrderHeader(order));
                     continue;
                 }
@@ -74,7 +74,7 @@ namespace CyreTo
                 // A line deleted on the phone is deleted on the server too, or the download would
                 // bring it back.
                 serverLines.Where(s => s.ORDER_NO == order.ORDER_NO && s.ORDER_TYPE == order.ORDER_TYPE && !details.Any(d => d.Oid == s.Oid)).ToList()
-                    .ForEach(s => Wait(() => manager.deleteORderDetail(s)));
+                    .ForEach(s => Wait(() => manager.deleteOrderDetail(s)));
             }
             foreach (NOTES_HEADER note in dbr.getNotesHeader().Where(n => n.DeviceNo == deviceNo))
             {

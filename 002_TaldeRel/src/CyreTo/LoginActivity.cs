@@ -26,7 +26,7 @@ namespace CyreTo
         CaldeTroServiceManager manager;
         string imei;
         RegisteredPhones phone;
-        List<DatabaseInfo1> files = new List<DatabaseInfo1>();
+        List<DatabaseInfo> files = new List<DatabaseInfo>();
         TextView textConnection;
         Spinner spinner;
         EditText userName;
@@ -95,7 +95,7 @@ namespace CyreTo
                 Toast.MakeText(this, "الرجاء ادخال اسم المستخدم وكلمة المرور", ToastLength.Short).Show();
                 return;
             }
-            DatabaseInfo1 file = files[Math.Max(spinner.SelectedItemPosition, 0)];
+            DatabaseInfo file = files[Math.Max(spinner.SelectedItemPosition, 0)];
             UserInfo user;
             try
             {

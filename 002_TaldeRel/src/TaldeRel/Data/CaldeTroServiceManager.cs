@@ -38,11 +38,11 @@ namespace TaldeRel.Data
         /// Blocks the caller until the request completes by waiting on Task.Run; calling this from
         /// the UI thread freezes it for the whole round trip.
         /// </summary>
-        internal List<TaldeRel.Data.Models.DatabaseInfo1> GetDatabaseInfo(string IMIE)
+        internal List<TaldeRel.Data.Models.DatabaseInfo> GetDatabaseInfo(string IMEI)
         {
             // Result wraps any failure of the request in an AggregateException rather than
             // rethrowing the original exception.
-            return Task.Run(() => restService.GetDatabaseInfo(IMIE)).Result;
+            return Task.Run(() => restService.GetDatabaseInfo(IMEI)).Result;
         }
 
         public Task<RegisteredPhones> ValidIMEI(string Id)
@@ -55,17 +55,17 @@ namespace TaldeRel.Data
             return restService.GetUserInfo();
         }
 
-        public Task<CompanyInfo> GetCompanyInfo(string CompanyCode)
+        public Task<CompanyInfo> GetCompanyInfo(string companyCode)
         {
-            return restService.GetCompanyInfo(CompanyCode);
+            return restService.GetCompanyInfo(companyCode);
         }
 
         /// <summary>
         /// Both strings are passed through untouched, in the order received.
         /// </summary>
-        internal Task<TaldeRel.Data.Models.UserInfo> GetUserInfo(string text1, string text2, Guid companyId, Guid FileNo)
+        internal Task<TaldeRel.Data.Models.UserInfo> GetUserInfo(string userName, string password, Guid companyId, Guid FileNo)
         {
-            return restService.GetUserInfo(text1, text2, companyId, FileNo);
+            return restService.GetUserInfo(userName, password, companyId, FileNo);
         }
 
         internal Task<bool> UploadOrder(TaldeRel.Data.Models.ORDER_HEADER order)
@@ -102,9 +102,9 @@ namespace TaldeRel.Data
             return restService.SavePaymentAsync(item, isNewItem);
         }
 
-        internal Task<bool> ValidateUser(Guid oid1, Guid oid2)
+        internal Task<bool> ValidateUser(Guid userOid, Guid fileOid)
         {
-            return restService.ValidateUser(oid1, oid2);
+            return restService.ValidateUser(userOid, fileOid);
         }
 
         public Task<bool> SendPhoneRequest(TaldeRel.Data.Models.RegisteredPhones phone)
@@ -207,9 +207,9 @@ namespace TaldeRel.Data
             return restService.deleteNotesHeader(note);
         }
 
-        internal Task<bool> deleteORderDetail(ORDER_DETAILS d)
+        internal Task<bool> deleteOrderDetail(ORDER_DETAILS d)
         {
-            return restService.deleteORderDetail(d);
+            return restService.deleteOrderDetail(d);
         }
 
         internal Task<bool> deleteOrderHeader(ORDER_HEADER order)

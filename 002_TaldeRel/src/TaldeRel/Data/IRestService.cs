@@ -20,15 +20,15 @@ namespace TaldeRel.Data
         /// </summary>
         Task<RegisteredPhones> ValidIMEI(string Id);
         Task<List<UserInfo>> GetUserInfo();
-        Task<CompanyInfo> GetCompanyInfo(string IMEI);
+        Task<CompanyInfo> GetCompanyInfo(string companyCode);
         Task SavePaymentAsync(PAYMENTS item, bool isNewItem);
         Task<bool> SendPhoneRequest(RegisteredPhones phone);
-        Task<List<DatabaseInfo1>> GetDatabaseInfo(string IMIE);
+        Task<List<DatabaseInfo>> GetDatabaseInfo(string IMEI);
         /// <summary>
         /// Finds a user by two text credentials within a given company and file.
         /// </summary>
-        Task<UserInfo> GetUserInfo(string text1, string text2, Guid companyId, Guid fileNo);
-        Task<bool> ValidateUser(Guid oid1, Guid oid2);
+        Task<UserInfo> GetUserInfo(string userName, string password, Guid companyId, Guid fileNo);
+        Task<bool> ValidateUser(Guid userOid, Guid fileOid);
         Task<List<LOOKUPS>> GetLookups();
         Task<List<ACTIVITIES>> GetActivities();
    
@@ -67,7 +67,7 @@ namespace TaldeRel.Data
         /// Deletes are per record; details and headers are removed by separate calls.
         /// </summary>
         Task<bool> deleteNotesDetail(NOTES_DETAIL detail);
-        Task<bool> deleteORderDetail(ORDER_DETAILS d);
+        Task<bool> deleteOrderDetail(ORDER_DETAILS d);
         Task<bool> deleteNotesHeader(NOTES_HEADER note);
         Task<bool> deleteOrderHeader(ORDER_HEADER order);
        /// <summary>

@@ -121,14 +121,14 @@ namespace TaldeRel.Data
             return Get<RegisteredPhones>("phones/" + Esc(Id));
         }
 
-        public async Task<List<DatabaseInfo1>> GetDatabaseInfo(string IMIE)
+        public async Task<List<DatabaseInfo>> GetDatabaseInfo(string IMEI)
         {
-            return await Get<List<DatabaseInfo1>>("phones/" + Esc(IMIE) + "/files") ?? new List<DatabaseInfo1>();
+            return await Get<List<DatabaseInfo>>("phones/" + Esc(IMEI) + "/files") ?? new List<DatabaseInfo>();
         }
 
-        public Task<CompanyInfo> GetCompanyInfo(string IMEI)
+        public Task<CompanyInfo> GetCompanyInfo(string companyCode)
         {
-            return Get<CompanyInfo>("companies/" + Esc(IMEI));
+            return Get<CompanyInfo>("companies/" + Esc(companyCode));
         }
 
         public Task<bool> SendPhoneRequest(RegisteredPhones phone)
@@ -136,9 +136,9 @@ namespace TaldeRel.Data
             return Send(HttpMethod.Post, "phones", phone);
         }
 
-        public async Task<UserInfo> GetUserInfo(string text1, string text2, Guid companyId, Guid fileNo)
+        public async Task<UserInfo> GetUserInfo(string userName, string password, Guid companyId, Guid fileNo)
         {
-            var login = new { UserName = text1, Password = text2, CompanyInfo = companyId, FileNo = fileNo };
+            var login = new { UserName = userName, Password = password, CompanyInfo = companyId, FileNo = fileNo };
             using (var response = await client.PostAsync("login", Json(login)))
             {
                 if (response.StatusCode == HttpStatusCode.NotFound)
@@ -149,11 +149,11 @@ namespace TaldeRel.Data
         }
 
         /// <summary>
-        /// True when user oid1 is active in company file oid2.
+        /// True when the user is active in the company file.
         /// </summary>
-        public Task<bool> ValidateUser(Guid oid1, Guid oid2)
+        public Task<bool> ValidateUser(Guid userOid, Guid fileOid)
         {
-            return Send(HttpMethod.Get, "users/" + oid1 + "/files/" + oid2, null);
+            return Send(HttpMethod.Get, "users/" + userOid + "/files/" + fileOid, null);
         }
 
         public Task<RegisteredPhonesRegisteredPhoneses_DatabaseInfoDatabaseInfoes> GetDatabasePhone()
@@ -189,7 +189,7 @@ namespace TaldeRel.Data
         public Task<bool> InsertExceptionLog(ExceptionLog exceptionLog) { return Upload(exceptionLog); }
 
         public Task<bool> deleteNotesDetail(NOTES_DETAIL detail) { return Delete<NOTES_DETAIL>(detail.Oid); }
-        public Task<bool> deleteORderDetail(ORDER_DETAILS d) { return Delete<ORDER_DETAILS>(d.Oid); }
+        public Task<bool> deleteOrderDetail(ORDER_DETAILS d) { return Delete<ORDER_DETAILS>(d.Oid); }
         public Task<bool> deleteNotesHeader(NOTES_HEADER note) { return Delete<NOTES_HEADER>(note.Oid); }
         public Task<bool> deleteOrderHeader(ORDER_HEADER order) { return Delete<ORDER_HEADER>(order.Oid); }
     }

@@ -8,11 +8,11 @@ namespace TaldeRel.Data.Models
     /// The explicit constructor is marked for JSON and preserved so the linker keeps it for
     /// Newtonsoft.Json deserialization.
     /// </summary>
-    public class DatabaseInfo1
+    public class DatabaseInfo
     {
         [JsonConstructor]
         [Preserve(AllMembers=true)]
-        public DatabaseInfo1(){}
+        public DatabaseInfo(){}
         public Guid Oid { get; set; }
         public String UserID { get; set; }
        
