@@ -39,7 +39,7 @@ namespace Tests
         static INVENTORY_VOUCHER_D[] Lines()
         {
             var db = new DBRepository();
-            return db.getVohcer().SelectMany(db.GetVoucherDetails).OrderBy(d => d.DOC_SERIAL).ToArray();
+            return db.getVoucher().SelectMany(db.GetVoucherDetails).OrderBy(d => d.DOC_SERIAL).ToArray();
         }
 
         [Fact]
@@ -105,7 +105,7 @@ namespace Tests
             Assert.Contains("0 | 2001 | مؤسسة النور للتجارة | [x] | زيارة صباحية", Dialog("", "زيارة صباحية"));
             Cell(1, 4);
             Dialog("", "مغلق");
-            var visits = new DBRepository().GetRoutD().OrderBy(d => d.CUST_NO).ToArray();
+            var visits = new DBRepository().GetRouteD().OrderBy(d => d.CUST_NO).ToArray();
             Assert.Equal(new[] { true, false }, visits.Select(v => v.ACHIEVED));
             Assert.Equal(new[] { "زيارة صباحية", "مغلق" }, visits.Select(v => v.REMARKS));
 
@@ -122,7 +122,7 @@ namespace Tests
             Assert.Equal(31.9038, (double)saved["TRACK_LOCATION"].Single()["LATITUDE"]);
             Assert.Equal("مغلق", (string)saved["ROUTE_TRACKING_D"].Single(d => (string)d["CUST_NO"] == "2002")["REMARKS"]);
             Assert.Empty(new DBRepository().GetData<TRACK_LOCATION>());
-            Assert.True(new DBRepository().GetRoutD().Single(d => d.CUST_NO == "2001").ACHIEVED);
+            Assert.True(new DBRepository().GetRouteD().Single(d => d.CUST_NO == "2001").ACHIEVED);
         }
     }
 }

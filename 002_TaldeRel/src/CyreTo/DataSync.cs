@@ -88,12 +88,12 @@ namespace CyreTo
                 Sent(Wait(() => manager.UploadNote(note)));
                 details.ForEach(d => Sent(Wait(() => manager.UploadNoteDetail(d))));
             }
-            foreach (INVENTORY_VOUCHER_H voucher in (dbr.getVohcer() ?? new List<INVENTORY_VOUCHER_H>()).Where(v => !v.deleteFlag))
+            foreach (INVENTORY_VOUCHER_H voucher in (dbr.getVoucher() ?? new List<INVENTORY_VOUCHER_H>()).Where(v => !v.deleteFlag))
             {
                 Sent(Wait(() => manager.UploadVoucherH(voucher)));
                 (dbr.GetVoucherDetails(voucher) ?? new List<INVENTORY_VOUCHER_D>()).ForEach(d => Sent(Wait(() => manager.UploadVoucherD(d))));
             }
-            dbr.GetRoutD().ForEach(d => Sent(Wait(() => manager.UploadRouteDetail(d))));
+            dbr.GetRouteD().ForEach(d => Sent(Wait(() => manager.UploadRouteDetail(d))));
             // Check-ins are kept only until the server has them.
             foreach (TRACK_LOCATION location in dbr.GetData<TRACK_LOCATION>().Cast<TRACK_LOCATION>())
             {

@@ -40,7 +40,7 @@ namespace CyreTo
         {
             if (route == null)
                 return new List<ROUTE_TRACKING_D>();
-            return dbr.GetRoutD(route.Oid).OrderBy(d => d.CUST_NO).ToList();
+            return dbr.GetRouteD(route.Oid).OrderBy(d => d.CUST_NO).ToList();
         }
     }
 }

@@ -41,7 +41,7 @@ namespace CyreTo
 
         protected override IEnumerable Rows()
         {
-            List<INVENTORY_VOUCHER_H> vouchers = dbr.getVohcer() ?? new List<INVENTORY_VOUCHER_H>();
+            List<INVENTORY_VOUCHER_H> vouchers = dbr.getVoucher() ?? new List<INVENTORY_VOUCHER_H>();
             return vouchers.Where(v => v.KIND == kind && !v.deleteFlag).OrderBy(v => v.VOUCHER_NO).ToList();
         }
 

@@ -78,12 +78,12 @@ namespace SampleDemo
                     repository.Delete(details);
                      // The header is read after the delete so that the reopened screen reflects
                      // the change.
-                     INVENTORY_VOUCHER_H vohcer = repository.getVohcer(details.INVENTORY_VOUCHER_H);
+                     INVENTORY_VOUCHER_H voucher = repository.getVoucher(details.INVENTORY_VOUCHER_H);
                     // The voucher screen is closed and restarted with its header passed as JSON,
                     // instead of refreshing the grid in place.
                     Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity.Finish();
                     Intent intent = new Intent(Android.App.Application.Context, typeof(CyreTo.NewInventoryVoucherActivity));
-                    String json = JsonConvert.SerializeObject(vohcer);
+                    String json = JsonConvert.SerializeObject(voucher);
                     intent.PutExtra("Inventory_Voucher", json);
                     Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity.StartActivity(intent);
                 });

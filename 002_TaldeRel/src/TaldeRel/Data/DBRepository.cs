@@ -120,7 +120,7 @@ namespace TaldeRel.Data
             {
                 var used = database.ExecuteScalar<string>("select current_glob from counters where count_id = 940 And File_No =?", currentFileNo);
                 if (used == "1")
-                    return (decimal)1.16;
+                    return 1.16m;
                 else 
                     return 1;
             }
@@ -227,8 +227,8 @@ namespace TaldeRel.Data
 
         internal List<CHEQUES> getCHEQUES()
         {
-            var items = database.Query<CHEQUES>("select * from CHEQUES where File_no =?", currentFileNo).ToList ();
-            return items;
+            var cheques = database.Query<CHEQUES>("select * from CHEQUES where File_no =?", currentFileNo).ToList ();
+            return cheques;
         }
 
         
@@ -243,12 +243,12 @@ namespace TaldeRel.Data
 
 
 
-        internal List<ROUTE_TRACKING_D> GetRoutD(Guid routH)
+        internal List<ROUTE_TRACKING_D> GetRouteD(Guid routeH)
         {
             try
             {
                 // Not filtered by file number; the header GUID alone selects the rows.
-                return database.Query<ROUTE_TRACKING_D>("select * from ROUTE_TRACKING_D where ROUTE_TRACKING_H = '" + routH.ToString() + "'");
+                return database.Query<ROUTE_TRACKING_D>("select * from ROUTE_TRACKING_D where ROUTE_TRACKING_H = '" + routeH.ToString() + "'");
             }
             catch (Exception e)
             {
@@ -305,12 +305,12 @@ namespace TaldeRel.Data
             }
         }
 
-        internal List<ITEM> searchItem(long? iTEM_NO, string searchText)
+        internal List<ITEM> searchItem(long? setNo, string searchText)
         {
             try
             {
                 var vatRate = getVatRate();
-                var items = database.Query<ITEM>("select CURRENCYString, file_no ,set_no , l_u_trans ,id , name,balance, ifnull(sale_price,0) * "+vatRate.ToString(CultureInfo.InvariantCulture)+"  as sale_price  ,selectedqty,selected,bonus,picture from item where   l_u_trans <> 'D' And set_no =" + iTEM_NO + " and (id like ? or name like ?) And File_no =?", "%" + searchText + "%", "%" + searchText + "%", currentFileNo);
+                var items = database.Query<ITEM>("select CURRENCYString, file_no ,set_no , l_u_trans ,id , name,balance, ifnull(sale_price,0) * "+vatRate.ToString(CultureInfo.InvariantCulture)+"  as sale_price  ,selectedqty,selected,bonus,picture from item where   l_u_trans <> 'D' And set_no =" + setNo + " and (id like ? or name like ?) And File_no =?", "%" + searchText + "%", "%" + searchText + "%", currentFileNo);
                 return items;
             }
             catch (Exception)
@@ -350,12 +350,12 @@ namespace TaldeRel.Data
             }
         }
 
-        internal List<ROUTE_TRACKING_D> GetRoutD()
+        internal List<ROUTE_TRACKING_D> GetRouteD()
         {
             try
             {
-                var routs = database.Query<ROUTE_TRACKING_D>("Select * from ROUTE_TRACKING_D where File_No =?", currentFileNo);
-                return routs;
+                var routes = database.Query<ROUTE_TRACKING_D>("Select * from ROUTE_TRACKING_D where File_No =?", currentFileNo);
+                return routes;
             }
             catch (Exception)
             {
@@ -367,8 +367,8 @@ namespace TaldeRel.Data
         {
             try
             {
-                var routs = database.Query<LOOKUPS>("Select * from LOOKUPS where File_No =?", currentFileNo);
-                return routs;
+                var lookups = database.Query<LOOKUPS>("Select * from LOOKUPS where File_No =?", currentFileNo);
+                return lookups;
             }
             catch (Exception)
             {
@@ -408,13 +408,13 @@ namespace TaldeRel.Data
         /// Needs both id and kind; otherwise null. Only the current file's transactions of that
         /// account come back, newest id first.
         /// </summary>
-        internal List<TaldeRel.Models.ACC_TRANS> GetAccTrans(string iD, int? kIND)
+        internal List<TaldeRel.Models.ACC_TRANS> GetAccTrans(string id, int? kind)
         {
             try
             {
-                if (iD != null && kIND.HasValue)
+                if (id != null && kind.HasValue)
                 {
-                    List<TaldeRel.Models.ACC_TRANS> trans = database.Query<TaldeRel.Models.ACC_TRANS>("Select * from ACC_TRANS where acc_kind=" + kIND + " And Account_no=? And File_No =? Order by ID desc", iD, currentFileNo);
+                    List<TaldeRel.Models.ACC_TRANS> trans = database.Query<TaldeRel.Models.ACC_TRANS>("Select * from ACC_TRANS where acc_kind=" + kind + " And Account_no=? And File_No =? Order by ID desc", id, currentFileNo);
                     return trans;
                 }
                 return null;
@@ -461,10 +461,10 @@ namespace TaldeRel.Data
             }
         }
 
-        internal string getCurrency(long cURRENCY)
+        internal string getCurrency(long currency)
         {
             // Currency names live in lookup table 16.
-            return database.ExecuteScalar<string>("Select ITEM_DESC from LOOKUPS where File_No =? And Table_No=16 And Item_NO=" + cURRENCY, currentFileNo);
+            return database.ExecuteScalar<string>("Select ITEM_DESC from LOOKUPS where File_No =? And Table_No=16 And Item_NO=" + currency, currentFileNo);
         }
 
         internal List<TaldeRel.Models.ACCOUNTS> GetAccounts(int kind)
@@ -523,7 +523,7 @@ namespace TaldeRel.Data
             }
         }
 
-        internal List<INVENTORY_VOUCHER_H> getVohcer()
+        internal List<INVENTORY_VOUCHER_H> getVoucher()
         {
             try
             {
@@ -535,7 +535,7 @@ namespace TaldeRel.Data
             }
         }
 
-        internal INVENTORY_VOUCHER_H getVohcer(Guid oid)
+        internal INVENTORY_VOUCHER_H getVoucher(Guid oid)
         {
             try
             {
