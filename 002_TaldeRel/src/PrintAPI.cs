@@ -1,4 +1,3 @@
-using Android.Bluetooth;
 using Android.Content;
 using Android.Graphics;
 using Android.Views;
@@ -36,8 +35,7 @@ public class PrintAPI
        
         if (lang == "ar")
             {
-            var printAPI = new PrintAPI();
-            text = printAPI.getHexString(text);
+            text = getHexString(text);
 
         }
         string label = "^FO" + x + "," + y + "^FB" + length + ",1,," + align + ",^FH^FD" + text + "^FS";
@@ -58,7 +56,6 @@ public class PrintAPI
     {
         msg = message;
         logo = Pic;
-        BluetoothAdapter mBluetoothAdapter = BluetoothAdapter.DefaultAdapter;
         IConnection someBluetoothConnection = ConnectionBuilder.Current.Build("BT:" + mac);
             try
             {                

@@ -66,11 +66,10 @@ namespace CyreTo
                 imageHome = FindViewById<ImageView>(Resource.Id.image_home);
 
 
-                var prefs2 = PreferenceManager.GetDefaultSharedPreferences(this);
                 // The phone's permissions come from JSON in preferences. A missing entry leaves
                 // registeredPhone null, and every shortcut except home is then greyed out and left
                 // without a click handler.
-                RegisteredPhones registeredPhone = JsonConvert.DeserializeObject<RegisteredPhones>(prefs2.GetString("CurrentPhone", ""));
+                RegisteredPhones registeredPhone = JsonConvert.DeserializeObject<RegisteredPhones>(prefs.GetString("CurrentPhone", ""));
                 Helpers helpers = new Helpers();
 
                 // The archive shortcut is enabled if any one of orders, inventory vouchers or
@@ -103,9 +102,7 @@ namespace CyreTo
 
                 GridTextColumn transDesc = createGridTextColumn("Trans_Desc", "نوع الحركة");
                 GridTextColumn docNo = createGridTextColumn("DOC_NO", "رقم الحركة");
-                // This local balance column hides the balance field. The header line below uses
-                // this.balance to reach the value passed in the intent.
-                GridTextColumn balance = createGridTextColumn("BALANCE", "رصيد");
+                GridTextColumn balanceColumn = createGridTextColumn("BALANCE", "رصيد");
                 GridTextColumn credit = createGridTextColumn("CREDIT", "دائن");
                 GridTextColumn debit = createGridTextColumn("DEBIT", "مدين");
                 GridTextColumn transDate = createGridTextColumn("TRANS_DATE", "التاريخ");
@@ -122,7 +119,7 @@ namespace CyreTo
                     dataGrid.Columns.Add(notes);
                     dataGrid.Columns.Add(transDesc);
                     dataGrid.Columns.Add(docNo);
-                    dataGrid.Columns.Add(balance);
+                    dataGrid.Columns.Add(balanceColumn);
                     dataGrid.Columns.Add(credit);
                     dataGrid.Columns.Add(debit);
                     dataGrid.Columns.Add(transDate);
@@ -163,7 +160,7 @@ namespace CyreTo
             var SearchText = ((SearchView)sender).Query;
             // The search matches document number, type, date text, or remarks without regard to
             // case. An empty query matches every row, which restores the full list.
-            dataGrid.ItemsSource = dbr.GetAccTrans(ID, Kind).Where(x => x.DOC_NO.ToString().Contains(SearchText) || x.Trans_Desc.ToString().Contains(SearchText) || x.TRANS_DATE.ToString().Contains(SearchText) || (x.REMARKS != null && x.REMARKS.ToLower().ToString().Contains(SearchText.ToLower())));
+            dataGrid.ItemsSource = dbr.GetAccTrans(ID, Kind).Where(x => x.DOC_NO.ToString().Contains(SearchText) || x.Trans_Desc.Contains(SearchText) || x.TRANS_DATE.ToString().Contains(SearchText) || (x.REMARKS != null && x.REMARKS.ToLower().Contains(SearchText.ToLower())));
             CultureInfo culture = new CultureInfo("ar-JO");
 
             textLastSync.Text = "اخر تحديث : " + dbr.getSetting().accountsLastSync.ToString(" tt dd/MM/yyyy hh:mm:ss ", culture) + ":الرصيد" + balance + " " + currency;
@@ -219,8 +216,8 @@ namespace CyreTo
                             "^CI28\n" +
                             "^LL" + (p + 370) + "\n";
 
-            var prefs2 = PreferenceManager.GetDefaultSharedPreferences(this);
-            string user = JsonConvert.DeserializeObject<UserInfo>(prefs2.GetString("CurrentUser", "")).UserName;
+            var prefs = PreferenceManager.GetDefaultSharedPreferences(this);
+            string user = JsonConvert.DeserializeObject<UserInfo>(prefs.GetString("CurrentUser", "")).UserName;
             strZPL += "^FO25,0^GB540,160,2^FS" +
                             "^FO0,10^FB560,1,,c,^FH^FD" + papi.getHexString("كشف حساب") + "^FS" +
                              "^FO0,10^FB562,1,,c,^FH^FD" + papi.getHexString("كشف حساب") + "^FS" +
@@ -247,7 +244,7 @@ namespace CyreTo
             // Rows start at 170 dots, just below the header box drawn from 0 to 160 and its column
             // captions at 130.
             int y = 170;
-            var accTrans = dbr.GetAccTrans(ID, Kind).OrderBy(x=>x.TRANS_NO).OrderBy(x=>x.TRANS_NO);
+            var accTrans = dbr.GetAccTrans(ID, Kind).OrderBy(x=>x.TRANS_NO);
             foreach (var accTran in accTrans)
             {
                 // Descriptions are split into at most two printed lines of about 12 characters
@@ -336,8 +333,8 @@ namespace CyreTo
                             "^CI28\n" +
                             "^LL" + (p + 370) + "\n";
 
-            var prefs2 = PreferenceManager.GetDefaultSharedPreferences(this);
-            string user = JsonConvert.DeserializeObject<UserInfo>(prefs2.GetString("CurrentUser", "")).UserName;
+            var prefs = PreferenceManager.GetDefaultSharedPreferences(this);
+            string user = JsonConvert.DeserializeObject<UserInfo>(prefs.GetString("CurrentUser", "")).UserName;
             strZPL += "^FO25,0^GB540,160,2^FS" +
                             "^FO0,10^FB560,1,,c,^FH^FD" + papi.getHexString("كشف حساب") + "^FS" +
                              "^FO0,10^FB562,1,,c,^FH^FD" + papi.getHexString("كشف حساب") + "^FS" +
@@ -362,7 +359,7 @@ namespace CyreTo
                             "^FO10,131^FB140,1,,c,^FH^FD" + papi.getHexString("دائن") + "^FS" +
                             "^FO11,130^FB140,1,,c,^FH^FD" + papi.getHexString("دائن") + "^FS";
             int y = 170;
-            var accTrans = dbr.GetAccTrans(ID, Kind).OrderBy(x => x.TRANS_NO).OrderBy(x => x.TRANS_NO);
+            var accTrans = dbr.GetAccTrans(ID, Kind).OrderBy(x => x.TRANS_NO);
             foreach (var accTran in accTrans)
             {
                 string[] rows = papi.TwoRows(accTran.Trans_Desc, 12);
@@ -529,7 +526,7 @@ namespace CyreTo
             // The invoice number is taken from the first line only. All lines passed in are
             // expected to belong to the same bill.
             strZPL = strZPL + "^FO420," + y + "^FB130,1,,r,^FH^FD" + papi.getHexString(" رقم الفاتورة: ") + "^FS" +
-                              "^FO420," + (y) + "^FB130,1,,r,^FH^FD" + papi.getHexString(" رقم الفاتورة: ") + "^FS" +
+                              "^FO420," + y + "^FB130,1,,r,^FH^FD" + papi.getHexString(" رقم الفاتورة: ") + "^FS" +
                               "^FO421," + y + "^FB130,1,,r,^FH^FD" + papi.getHexString(" رقم الفاتورة: ") + "^FS" +
                               "^FO20," + y + "^FB380,1,,r,^FH^FD" + papi.getHexString(bills[0].BILL_NO.ToString()) + "^FS";
             y += 40;
@@ -544,7 +541,7 @@ namespace CyreTo
                               "^FO200," + (y + 1) + "^FB60,1,,r,^FH^FD" + papi.getHexString("الكمية") + "^FS" +
                               "^FO201," + y + "^FB60,1,,r,^FH^FD" + papi.getHexString("الكمية") + "^FS" +
                               "^FO120," + (y+1) + "^FB60,1,,r,^FH^FD" + papi.getHexString("بونص") + "^FS" +
-                              "^FO120," + (y) + "^FB60,1,,r,^FH^FD" + papi.getHexString("بونص") + "^FS" +
+                              "^FO120," + y + "^FB60,1,,r,^FH^FD" + papi.getHexString("بونص") + "^FS" +
                               "^FO121," + y + "^FB60,1,,r,^FH^FD" + papi.getHexString("بونص") + "^FS" +
                               "^FO30," + y + "^FB90,1,,r,^FH^FD" + papi.getHexString("الاجمالي") + "^FS" +
                               "^FO30," + (y + 1) + "^FB90,1,,r,^FH^FD" + papi.getHexString("الاجمالي") + "^FS" +
