@@ -70,7 +70,7 @@ namespace CyreTo
             var order = dbr.GetOrderHeader(oId);
             orderDetails = dbr.GetOrderDetails(order);
             // A price list id of zero or less loads the plain item list instead of priced items.
-            int priceListID = Convert.ToInt32(Arguments.GetInt("pricelist"));
+            int priceListID = Arguments.GetInt("pricelist");
             if (priceListID > 0)
             {
                 items = dbr.getItemPriceList(priceListID);
@@ -100,8 +100,8 @@ namespace CyreTo
             var panel = view.FindViewById<LinearLayout>(Resource.Id.panel);
             
             var btnAll = new Button(Activity.ApplicationContext);
-            var paramsx = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.MatchParent);
-            paramsx.SetMargins(5, 2, 5, 2);
+            var buttonParams = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.MatchParent);
+            buttonParams.SetMargins(5, 2, 5, 2);
             btnAll.Text = "الكل";
             btnAll.RequestFocus();
             setBtns.Add(btnAll);
@@ -115,12 +115,12 @@ namespace CyreTo
                 FilterItems();
             };
             panel.AddView(btnAll);
-            var btnNew = new Button(Activity.ApplicationContext);
-            btnNew.Text = "الاصناف المختارة";
-            setBtns.Add(btnNew);
+            var btnSelected = new Button(Activity.ApplicationContext);
+            btnSelected.Text = "الاصناف المختارة";
+            setBtns.Add(btnSelected);
             // Shows all set buttons again and limits the list to products already given a quantity
             // or bonus.
-            btnNew.Click += (s, e) => {
+            btnSelected.Click += (s, e) => {
                 foreach (var r in setBtns)
                 {
                     r.Visibility = ViewStates.Visible;
@@ -129,12 +129,11 @@ namespace CyreTo
                 FilterItems();
             };
             
-            panel.AddView(btnNew);
+            panel.AddView(btnSelected);
             var lookups = dbr.GetLookups().Where(x=> set_noList.Contains((int?)x.ITEM_NO) && x.TABLE_NO == 3).OrderBy(x=>x.ITEM_DESC).ToList();
             foreach (var lookup in lookups)
             {
                 var btnLookup = new Button(Activity.Application);
-                btnLookup = new Button(Activity.Application);
                 if (lookup.ITEM_NO != null)
                     btnLookup.Id = (int)lookup.ITEM_NO;
                 btnLookup.Text = lookup.ITEM_DESC;
@@ -143,7 +142,7 @@ namespace CyreTo
                 // the button Id as a SET_NO.
                 if(btnLookup.Id>0)
                     btnLookup.Click += Btn_Click;
-                btnLookup.LayoutParameters = paramsx;
+                btnLookup.LayoutParameters = buttonParams;
                 panel.AddView(btnLookup);
             }
             var btnAddItems = view.FindViewById<Button>(Resource.Id.btnAddItems);

@@ -48,14 +48,14 @@ namespace SampleDemo
                 userInput.SetLines(5);
                 string title = "";
                 userInput.Text = editText.Text;
-                userInput.InputType = (InputTypes)InputTypes.NumberFlagDecimal;
+                userInput.InputType = InputTypes.NumberFlagDecimal;
                 builder.SetTitle(title);
                 builder.SetView(userInput);
-                builder.SetPositiveButton("موافق", (see, ess) =>
+                builder.SetPositiveButton("موافق", (senderAlert, args) =>
                 {
                     editText.Text = userInput.Text;
                 });
-                builder.SetNegativeButton("الغاء", (afk, kfa) =>
+                builder.SetNegativeButton("الغاء", (senderAlert, args) =>
                 {
                 });
                 builder.Show();
@@ -74,14 +74,14 @@ namespace SampleDemo
             userInput.SetLines(5);
             string title = "";
             userInput.Text = editText.Text;
-            userInput.InputType = (InputTypes)InputTypes.NumberFlagDecimal;
+            userInput.InputType = InputTypes.NumberFlagDecimal;
             builder.SetTitle(title);
             builder.SetView(userInput);
-            builder.SetPositiveButton("موافق", (see, ess) =>
+            builder.SetPositiveButton("موافق", (senderAlert, args) =>
             {
                 editText.Text = userInput.Text;
             });
-            builder.SetNegativeButton("الغاء", (afk, kfa) =>
+            builder.SetNegativeButton("الغاء", (senderAlert, args) =>
             {
             });
             builder.Show();
@@ -104,16 +104,16 @@ namespace SampleDemo
                         // names, so the grid's view and the row object stay in step before the
                         // save.
                         this.DataColumn.Renderer.DataGrid.View.GetItemProperties().SetValue(this.DataColumn.RowData, double.Parse(e.Text.ToString()), this.DataColumn.GridColumn.MappingName);
-                        ORDER_DETAILS ivVoucherD = (ORDER_DETAILS)DataColumn.RowData;
-                        if (ivVoucherD != null && !string.IsNullOrEmpty(this.editText.Text))
+                        ORDER_DETAILS detail = (ORDER_DETAILS)DataColumn.RowData;
+                        if (detail != null && !string.IsNullOrEmpty(this.editText.Text))
                         {
 
                             // Text that double.Parse rejects throws here, and the catch below
                             // shows it, so nothing is saved.
-                            ivVoucherD.BONUS = double.Parse(this.editText.Text);
+                            detail.BONUS = double.Parse(this.editText.Text);
                             // This also runs when OnDraw copies the stored value into the text, so
                             // each refresh that changes the text saves the row again.
-                            dbr.InsertUpdate(ivVoucherD);
+                            dbr.InsertUpdate(detail);
 
                         }
                     }

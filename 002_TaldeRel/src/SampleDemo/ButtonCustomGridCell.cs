@@ -26,7 +26,7 @@ namespace SampleDemo
 
             alert = new AlertDialog.Builder(CrossCurrentActivity.Current.Activity);
             btnGetBillDetail = new Button(ctxt);
-            btnGetBillDetail.Click += BtnDelete_Click;
+            btnGetBillDetail.Click += BtnGetBillDetail_Click;
             btnGetBillDetail.Text = "...";
             btnGetBillDetail.TextSize =12f;
             btnGetBillDetail.SetTextColor(Color.Black);
@@ -39,16 +39,16 @@ namespace SampleDemo
         /// <summary>
         /// Only ACC_TRANS rows open the popup; any other row type makes the click do nothing.
         /// </summary>
-        private void BtnDelete_Click(object sender, System.EventArgs e)
+        private void BtnGetBillDetail_Click(object sender, System.EventArgs e)
         {
             if (DataColumn.RowData.GetType() == typeof(ACC_TRANS))
             {
                 ACC_TRANS bill = (ACC_TRANS)DataColumn.RowData;
 
                 var  repository = new DBRepository();
-                // The lookup takes the converted bill type from getbillType, not TRANS_TYPE
+                // The lookup takes the converted bill type from getBillType, not TRANS_TYPE
                 // itself, and the cast requires DOC_NO to have a value.
-                List<BILL_VIEW_WITH_DISCOUNT> billsItems=repository.getBillViewWithDiscount((decimal)bill.DOC_NO,getbillType(bill.TRANS_TYPE));
+                List<BILL_VIEW_WITH_DISCOUNT> billsItems=repository.getBillViewWithDiscount((decimal)bill.DOC_NO,getBillType(bill.TRANS_TYPE));
 
                 Android.App.AlertDialog dialog = null;
                 var activity = Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity;
@@ -112,9 +112,9 @@ namespace SampleDemo
         /// 3, 6 becomes 4, and any other value passes through, so 1 stays 1. A null type throws on
         /// the cast.
         /// </summary>
-        private int getbillType(int? tRANS_TYPE)
+        private int getBillType(int? transType)
         {
-            switch (tRANS_TYPE)
+            switch (transType)
             {
                 case 3:
                     return 2;
@@ -123,7 +123,7 @@ namespace SampleDemo
                 case 6:
                     return 4;
             }
-            return (int)tRANS_TYPE;
+            return (int)transType;
         }
 
         protected override void OnLayout(bool changed, int left, int top, int right, int bottom)
@@ -154,7 +154,7 @@ namespace SampleDemo
 
         protected override void Dispose(bool disposing)
         {
-            btnGetBillDetail.Click -= BtnDelete_Click;
+            btnGetBillDetail.Click -= BtnGetBillDetail_Click;
             btnGetBillDetail.Dispose();
             btnGetBillDetail = null;
             base.Dispose(disposing);

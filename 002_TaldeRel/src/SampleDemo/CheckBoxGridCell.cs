@@ -35,12 +35,12 @@ namespace SampleDemo
             // Pushes the new value into the grid's row data first so the view and the stored
             // record agree.
             this.DataColumn.Renderer.DataGrid.View.GetItemProperties().SetValue(this.DataColumn.RowData, e.IsChecked, this.DataColumn.GridColumn.MappingName);
-            var repro = new DBRepository();
+            var repository = new DBRepository();
             // The row is cast without a check, so this cell only works in grids whose rows are
             // ROUTE_TRACKING_D.
             ROUTE_TRACKING_D r =(ROUTE_TRACKING_D) DataColumn.RowData;
             r.ACHIEVED = checkBox.Checked;
-            repro.InsertUpdate(r);
+            repository.InsertUpdate(r);
         }
 
         protected override void OnLayout(bool changed, int left, int top, int right, int bottom)

@@ -53,15 +53,14 @@ namespace SampleDemo
             var locator = CrossGeolocator.Current;
 
             var position = await locator.GetPositionAsync(TimeSpan.FromSeconds(10), null, true);
-            Position pos = position as Position;
-            if (pos != null)
+            if (position != null)
             {
                 var repo = new DBRepository();
                 TRACK_LOCATION trackLocation = new TRACK_LOCATION();
 
                 trackLocation.Oid = Guid.NewGuid();
-                trackLocation.LATITUDE = pos.Latitude;
-                trackLocation.LONGITUDE = pos.Longitude;
+                trackLocation.LATITUDE = position.Latitude;
+                trackLocation.LONGITUDE = position.Longitude;
                 ISharedPreferences preferences = PreferenceManager.GetDefaultSharedPreferences(Application.Context);
                 // The Guid constructor throws if "currentFileNo" is missing, since the empty
                 // default does not parse as a Guid.

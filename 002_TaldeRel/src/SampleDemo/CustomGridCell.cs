@@ -70,14 +70,14 @@ namespace SampleDemo
             alert.SetTitle(alertMessage);
             alert.SetView(userInput);
 
-            alert.SetPositiveButton("موافق", (see, ess) =>
+            alert.SetPositiveButton("موافق", (senderAlert, args) =>
             {
                 editText.Text = userInput.Text;
                 HideKeyboard(userInput);
 
             });
 
-            alert.SetNegativeButton("الغاء", (afk, kfa) =>
+            alert.SetNegativeButton("الغاء", (senderAlert, args) =>
             {
                 HideKeyboard(userInput);
                 return;
@@ -110,12 +110,12 @@ namespace SampleDemo
                     else if (DataColumn.RowData.GetType() == typeof(ORDER_DETAILS))
                     {
                         DataColumn.Renderer.DataGrid.View.GetItemProperties().SetValue(DataColumn.RowData, e.Text.ToString(), DataColumn.GridColumn.MappingName);
-                        var routed = (DataColumn.RowData as ORDER_DETAILS);
+                        var detail = (DataColumn.RowData as ORDER_DETAILS);
                         // The header is looked up by ORDER_NO and ORDER_TYPE. FirstOrDefault gives
                         // null when none match.
-                        ORDER_HEADER header = dbrepository.getOrderHeader().Where(x => x.ORDER_NO == routed.ORDER_NO && x.ORDER_TYPE == routed.ORDER_TYPE).FirstOrDefault();
-                        routed.REMARKS = editText.Text;
-                        dbrepository.InsertUpdate(routed);
+                        ORDER_HEADER header = dbrepository.getOrderHeader().Where(x => x.ORDER_NO == detail.ORDER_NO && x.ORDER_TYPE == detail.ORDER_TYPE).FirstOrDefault();
+                        detail.REMARKS = editText.Text;
+                        dbrepository.InsertUpdate(detail);
 
                         TextView txtViewSum = CrossCurrentActivity.Current.Activity.FindViewById<TextView>(Resource.Id.txtViewSum);
                         // This total is UPRICE * QTY per line with no discount term. For example,
@@ -164,16 +164,16 @@ namespace SampleDemo
             }
             else if (DataColumn.RowData.GetType() == typeof(ORDER_DETAILS))
             {
-                var routed = DataColumn.RowData as ORDER_DETAILS;
-                DataColumn.CellValue = routed.REMARKS;
+                var detail = DataColumn.RowData as ORDER_DETAILS;
+                DataColumn.CellValue = detail.REMARKS;
             }
             else if (DataColumn.RowData.GetType() == typeof(INVENTORY_VOUCHER_D))
             {
-                var cd = DataColumn.RowData as INVENTORY_VOUCHER_D;
+                var detail = DataColumn.RowData as INVENTORY_VOUCHER_D;
 
-                if (cd != null)
+                if (detail != null)
                 {
-                    DataColumn.CellValue = cd.UPRICE;
+                    DataColumn.CellValue = detail.UPRICE;
                 }
             }
 
@@ -204,7 +204,7 @@ namespace SampleDemo
             alert.SetTitle(alertMessage);
             alert.SetView(userInput);
 
-            alert.SetPositiveButton("موافق", (see, ess) =>
+            alert.SetPositiveButton("موافق", (senderAlert, args) =>
             {
                 editText.Text = userInput.Text;
                 HideKeyboard(userInput);
@@ -212,7 +212,7 @@ namespace SampleDemo
 
             });
 
-            alert.SetNegativeButton("الغاء", (afk, kfa) =>
+            alert.SetNegativeButton("الغاء", (senderAlert, args) =>
             {
                 HideKeyboard(userInput);
                 return;

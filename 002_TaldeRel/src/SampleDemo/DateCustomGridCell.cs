@@ -145,15 +145,15 @@ namespace SampleDemo
             EditText userInput = new EditText(CrossCurrentActivity.Current.Activity);
             string title = "";
             userInput.Text = editText.Text;
-            userInput.InputType = (InputTypes)InputTypes.ClassNumber;
+            userInput.InputType = InputTypes.ClassNumber;
             builder.SetTitle(title);
             builder.SetView(userInput);
-            builder.SetPositiveButton("موافق", (see, ess) =>
+            builder.SetPositiveButton("موافق", (senderAlert, args) =>
             {
                 editText.Text = userInput.Text;
                 HideKeyboard(userInput);
             });
-            builder.SetNegativeButton("الغاء", (afk, kfa) =>
+            builder.SetNegativeButton("الغاء", (senderAlert, args) =>
             {
                 HideKeyboard(userInput);
             });

@@ -29,8 +29,8 @@ namespace SampleDemo
 
             alert = new AlertDialog.Builder(CrossCurrentActivity.Current.Activity);
             btnDelete = new Button(ctxt);
-            var MyDrawable = Application.Context.Resources.GetIdentifier("delete", "drawable", Android.App.Application.Context.PackageName);
-            btnDelete.Background = Resources.GetDrawable(MyDrawable);
+            var deleteDrawable = Application.Context.Resources.GetIdentifier("delete", "drawable", Android.App.Application.Context.PackageName);
+            btnDelete.Background = Resources.GetDrawable(deleteDrawable);
             btnDelete.Click += BtnDelete_Click;
             CanRenderUnLoad = false;
             this.AddView(btnDelete);
@@ -57,7 +57,7 @@ namespace SampleDemo
                      // The total is recomputed as the sum of UPRICE times QTY, rounded to two
                      // places; for example 2.5 × 3 plus 1.25 × 4 gives 12.50. The activity must
                      // contain txtTotal.
-                     textView.Text = "المجموع الكلي = " + Math.Round(repository.GetOrderDetails().Where(x => x.ORDER_NO == details.ORDER_NO && x.ORDER_TYPE == details.ORDER_TYPE).Sum(x => (x.UPRICE * (double)x.QTY)), 2);
+                     textView.Text = "المجموع الكلي = " + Math.Round(repository.GetOrderDetails().Where(x => x.ORDER_NO == details.ORDER_NO && x.ORDER_TYPE == details.ORDER_TYPE).Sum(x => (x.UPRICE * x.QTY)), 2);
                  });
 
                 alert.SetNegativeButton("الغاء", (senderAlert, args) =>

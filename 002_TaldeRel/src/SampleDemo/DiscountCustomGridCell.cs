@@ -52,14 +52,14 @@ namespace SampleDemo
                 userInput.SetLines(5);
                 string title = "";
                 userInput.Text = editText.Text;
-                userInput.InputType = (InputTypes)InputTypes.ClassNumber;
+                userInput.InputType = InputTypes.ClassNumber;
                 builder.SetTitle(title);
                 builder.SetView(userInput);
-                builder.SetPositiveButton("موافق", (see, ess) =>
+                builder.SetPositiveButton("موافق", (senderAlert, args) =>
                 {
                     editText.Text = userInput.Text;
                 });
-                builder.SetNegativeButton("الغاء", (afk, kfa) =>
+                builder.SetNegativeButton("الغاء", (senderAlert, args) =>
                 {
                 });
                 builder.Show();
@@ -79,14 +79,14 @@ namespace SampleDemo
             string title = "";
             userInput.Text = editText.Text;
             // Decimal input allows fractional percentages such as 12.5.
-            userInput.InputType = (InputTypes) InputTypes.NumberFlagDecimal;
+            userInput.InputType = InputTypes.NumberFlagDecimal;
             builder.SetTitle(title);
             builder.SetView(userInput);
-            builder.SetPositiveButton("موافق", (see, ess) =>
+            builder.SetPositiveButton("موافق", (senderAlert, args) =>
             {
                 editText.Text = userInput.Text;
             });
-            builder.SetNegativeButton("الغاء", (afk, kfa) =>
+            builder.SetNegativeButton("الغاء", (senderAlert, args) =>
             {
             });
             builder.Show();
@@ -106,16 +106,16 @@ namespace SampleDemo
                     if (this.DataColumn.RowData.GetType() == typeof(ORDER_DETAILS) && !string.IsNullOrEmpty(e.Text.ToString()))
                     {
                         this.DataColumn.Renderer.DataGrid.View.GetItemProperties().SetValue(this.DataColumn.RowData, double.Parse(e.Text.ToString()), this.DataColumn.GridColumn.MappingName);
-                        ORDER_DETAILS ivoucherD = (ORDER_DETAILS)DataColumn.RowData;
-                        if (ivoucherD != null && !string.IsNullOrEmpty(this.editText.Text))
+                        ORDER_DETAILS detail = (ORDER_DETAILS)DataColumn.RowData;
+                        if (detail != null && !string.IsNullOrEmpty(this.editText.Text))
                         {
 
-                            ivoucherD.DISCOUNT = double.Parse(this.editText.Text);
-                            dbr.InsertUpdate(ivoucherD);
+                            detail.DISCOUNT = double.Parse(this.editText.Text);
+                            dbr.InsertUpdate(detail);
                             // The header is found by matching both ORDER_NO and ORDER_TYPE; if
                             // none matches, FirstOrDefault returns null and whatever
                             // GetOrderDetails does with it decides the total.
-                            var OrderHeader = dbr.getOrderHeader().Where(x => x.ORDER_NO == ivoucherD.ORDER_NO && x.ORDER_TYPE == ivoucherD.ORDER_TYPE).FirstOrDefault();
+                            var header = dbr.getOrderHeader().Where(x => x.ORDER_NO == detail.ORDER_NO && x.ORDER_TYPE == detail.ORDER_TYPE).FirstOrDefault();
 
                             // The view is looked up in the current activity; if that activity has
                             // no txttotal4, textView is null and the catch shows the failure after
@@ -124,7 +124,7 @@ namespace SampleDemo
                             // The line total is (UPRICE - DISCOUNT% of UPRICE) * QTY, summed and
                             // rounded to 2 places; e.g. UPRICE 20, DISCOUNT 10, QTY 3 gives (20 -
                             // 2) * 3 = 54.
-                            textView.Text = "المجموع الكلي = " + Math.Round(dbr.GetOrderDetails(OrderHeader).Sum(x => (x.UPRICE - ((x.DISCOUNT * x.UPRICE) / 100)) * x.QTY),2);
+                            textView.Text = "المجموع الكلي = " + Math.Round(dbr.GetOrderDetails(header).Sum(x => (x.UPRICE - ((x.DISCOUNT * x.UPRICE) / 100)) * x.QTY),2);
 
                         }
                     }
@@ -154,7 +154,6 @@ namespace SampleDemo
                 if (editRow != null)
                 {
                     DataColumn.CellValue = editRow.DISCOUNT;
-                    var cellValue = DataColumn.RowData.ToString();
                 }
             }
 
@@ -183,15 +182,15 @@ namespace SampleDemo
             EditText userInput = new EditText(CrossCurrentActivity.Current.Activity);
             string title = "";
             userInput.Text = editText.Text;
-            userInput.InputType = (InputTypes)InputTypes.ClassNumber;
+            userInput.InputType = InputTypes.ClassNumber;
             builder.SetTitle(title);
             builder.SetView(userInput);
-            builder.SetPositiveButton("موافق", (see, ess) =>
+            builder.SetPositiveButton("موافق", (senderAlert, args) =>
             {
                 editText.Text = userInput.Text;
                 HideKeyboard(userInput);
             });
-            builder.SetNegativeButton("الغاء", (afk, kfa) =>
+            builder.SetNegativeButton("الغاء", (senderAlert, args) =>
             {
                 HideKeyboard(userInput);
             });

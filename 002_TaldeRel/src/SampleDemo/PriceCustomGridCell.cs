@@ -67,12 +67,12 @@ namespace SampleDemo
                 alert.SetTitle(alertMessage);
                 alert.SetView(userInput);
 
-                alert.SetPositiveButton("موافق", (see, ess) =>
+                alert.SetPositiveButton("موافق", (senderAlert, args) =>
                 {
                     editText.Text = userInput.Text;
                 });
 
-                alert.SetNegativeButton("الغاء", (afk, kfa) =>
+                alert.SetNegativeButton("الغاء", (senderAlert, args) =>
                 {
                     return;
                 });
@@ -100,12 +100,12 @@ namespace SampleDemo
             alert.SetTitle(alertMessage);
             alert.SetView(userInput);
 
-            alert.SetPositiveButton("موافق", (see, ess) =>
+            alert.SetPositiveButton("موافق", (senderAlert, args) =>
             {
                 editText.Text = userInput.Text;
             });
 
-            alert.SetNegativeButton("الغاء", (afk, kfa) =>
+            alert.SetNegativeButton("الغاء", (senderAlert, args) =>
             {
                 return;
             });
@@ -190,20 +190,20 @@ namespace SampleDemo
             base.OnDraw(canvas);
             if (DataColumn.RowData.GetType() == typeof(INVENTORY_VOUCHER_D))
             {
-                var cd = DataColumn.RowData as INVENTORY_VOUCHER_D;
+                var detail = DataColumn.RowData as INVENTORY_VOUCHER_D;
 
-                if (cd != null)
+                if (detail != null)
                 {
-                    DataColumn.CellValue = cd.UPRICE;
+                    DataColumn.CellValue = detail.UPRICE;
                 }
             }
             else if (DataColumn.RowData.GetType() == typeof(ORDER_DETAILS))
             {
-                var cc = DataColumn.RowData as ORDER_DETAILS;
+                var detail = DataColumn.RowData as ORDER_DETAILS;
 
-                if (cc != null)
+                if (detail != null)
                 {
-                    DataColumn.CellValue = cc.UPRICE;
+                    DataColumn.CellValue = detail.UPRICE;
                 }
             }
 
@@ -239,13 +239,13 @@ namespace SampleDemo
             alert.SetTitle(alertMessage);
             alert.SetView(userInput);
 
-            alert.SetPositiveButton("موافق", (see, ess) =>
+            alert.SetPositiveButton("موافق", (senderAlert, args) =>
             {
                 editText.Text = userInput.Text;
                 HideKeyboard(userInput);
             });
 
-            alert.SetNegativeButton("الغاء", (afk, kfa) =>
+            alert.SetNegativeButton("الغاء", (senderAlert, args) =>
             {
                 HideKeyboard(userInput);
                 return;

@@ -50,11 +50,11 @@ namespace SampleDemo
                 alert.SetTitle(message);
                 alert.SetView(userInput);
 
-                alert.SetPositiveButton("موافق", (see, ess) =>
+                alert.SetPositiveButton("موافق", (senderAlert, args) =>
                 {
                     editText.Text = userInput.Text;
                 });
-                alert.SetNegativeButton("الغاء", (afk, kfa) =>
+                alert.SetNegativeButton("الغاء", (senderAlert, args) =>
                 {
                 });
 
@@ -78,11 +78,11 @@ namespace SampleDemo
             alert.SetTitle(message);
             alert.SetView(userInput);
 
-            alert.SetPositiveButton("موافق", (see, ess) =>
+            alert.SetPositiveButton("موافق", (senderAlert, args) =>
             {
                 editText.Text = userInput.Text;
             });
-            alert.SetNegativeButton("الغاء", (afk, kfa) =>
+            alert.SetNegativeButton("الغاء", (senderAlert, args) =>
             {
             });
 
@@ -101,21 +101,21 @@ namespace SampleDemo
                 if(DataColumn.RowData.GetType() == typeof(ORDER_DETAILS))
                 {
                         DataColumn.Renderer.DataGrid.View.GetItemProperties().SetValue(DataColumn.RowData, e.Text.ToString(), DataColumn.GridColumn.MappingName);
-                        ORDER_DETAILS invoiceReceiving = (DataColumn.RowData as ORDER_DETAILS);
-                        if(invoiceReceiving != null)
+                        ORDER_DETAILS detail = (DataColumn.RowData as ORDER_DETAILS);
+                        if(detail != null)
                     {
-                        invoiceReceiving.REMARKS = editText.Text;
-                        repository.InsertUpdate(invoiceReceiving);
+                        detail.REMARKS = editText.Text;
+                        repository.InsertUpdate(detail);
                     }
                 }
                 if (DataColumn.RowData.GetType() == typeof(ROUTE_TRACKING_D))
                 {
                     DataColumn.Renderer.DataGrid.View.GetItemProperties().SetValue(DataColumn.RowData, e.Text.ToString(), DataColumn.GridColumn.MappingName);
-                    ROUTE_TRACKING_D invoiceReceiving = (DataColumn.RowData as ROUTE_TRACKING_D);
-                    if (invoiceReceiving != null)
+                    ROUTE_TRACKING_D detail = (DataColumn.RowData as ROUTE_TRACKING_D);
+                    if (detail != null)
                     {
-                        invoiceReceiving.REMARKS = editText.Text;
-                        repository.InsertUpdate(invoiceReceiving);
+                        detail.REMARKS = editText.Text;
+                        repository.InsertUpdate(detail);
                     }
                 }
 
@@ -132,18 +132,18 @@ namespace SampleDemo
             base.OnDraw(canvas);
             if (DataColumn.RowData.GetType() == typeof(ORDER_DETAILS))
             {
-                ORDER_DETAILS invoiceReceiving = (DataColumn.RowData as ORDER_DETAILS);
-                if (invoiceReceiving != null)
+                ORDER_DETAILS detail = (DataColumn.RowData as ORDER_DETAILS);
+                if (detail != null)
                 {
-                    DataColumn.CellValue = invoiceReceiving.REMARKS;
+                    DataColumn.CellValue = detail.REMARKS;
                 }
             }
             if (DataColumn.RowData.GetType() == typeof(ROUTE_TRACKING_D) )
             {
-                ROUTE_TRACKING_D invoiceReceiving = (DataColumn.RowData as ROUTE_TRACKING_D);
-                if (invoiceReceiving != null)
+                ROUTE_TRACKING_D detail = (DataColumn.RowData as ROUTE_TRACKING_D);
+                if (detail != null)
                 {
-                    DataColumn.CellValue = invoiceReceiving.REMARKS;
+                    DataColumn.CellValue = detail.REMARKS;
                 }
             }
             if (DataColumn.CellValue != null && editText.Text != DataColumn.CellValue.ToString())
@@ -172,13 +172,13 @@ namespace SampleDemo
             alert.SetTitle(message);
             alert.SetView(userInput);
 
-            alert.SetPositiveButton("موافق", (see, ess) =>
+            alert.SetPositiveButton("موافق", (senderAlert, args) =>
             {
                 editText.Text = userInput.Text;
                 //Hide the keyboard
                 HideKeyboard(userInput);
                 });
-            alert.SetNegativeButton("الغاء", (afk, kfa) =>
+            alert.SetNegativeButton("الغاء", (senderAlert, args) =>
             {
                 HideKeyboard(userInput);
             });
@@ -233,11 +233,11 @@ namespace SampleDemo
                 userInput.KeyListener = new DecimalKeyListener();
                 Android.App.AlertDialog.Builder alert = new Android.App.AlertDialog.Builder(Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity);
                 alert.SetTitle(message);
-                alert.SetPositiveButton("موافق", (see, ess) =>
+                alert.SetPositiveButton("موافق", (senderAlert, args) =>
                 {
                     editText.Text = userInput.Text;
                 });
-                alert.SetNegativeButton("الغاء", (afk, kfa) =>
+                alert.SetNegativeButton("الغاء", (senderAlert, args) =>
                 {
                 });
 
@@ -259,11 +259,11 @@ namespace SampleDemo
             alert.SetTitle(message);
             alert.SetView(userInput);
 
-            alert.SetPositiveButton("موافق", (see, ess) =>
+            alert.SetPositiveButton("موافق", (senderAlert, args) =>
             {
                 editText.Text = userInput.Text;
             });
-            alert.SetNegativeButton("الغاء", (afk, kfa) =>
+            alert.SetNegativeButton("الغاء", (senderAlert, args) =>
             {
             });
 
@@ -285,11 +285,11 @@ namespace SampleDemo
                         if (!string.IsNullOrEmpty(e.Text.ToString()))
                         {
                             DataColumn.Renderer.DataGrid.View.GetItemProperties().SetValue(DataColumn.RowData, double.Parse(e.Text.ToString()), DataColumn.GridColumn.MappingName);
-                            INVENTORY_VOUCHER_D invoiceReceiving = (DataColumn.RowData as INVENTORY_VOUCHER_D);
-                            if (invoiceReceiving != null && !string.IsNullOrEmpty(editText.Text))
+                            INVENTORY_VOUCHER_D detail = (DataColumn.RowData as INVENTORY_VOUCHER_D);
+                            if (detail != null && !string.IsNullOrEmpty(editText.Text))
                             {
-                                invoiceReceiving.QTY = double.Parse(editText.Text);
-                                repository.InsertUpdate(invoiceReceiving);
+                                detail.QTY = double.Parse(editText.Text);
+                                repository.InsertUpdate(detail);
                             }
                         }
                         
@@ -299,13 +299,13 @@ namespace SampleDemo
                         if (!string.IsNullOrEmpty(e.Text.ToString()))
                         {
                             DataColumn.Renderer.DataGrid.View.GetItemProperties().SetValue(DataColumn.RowData, double.Parse(e.Text.ToString()), DataColumn.GridColumn.MappingName);
-                            ORDER_DETAILS invoiceReceiving = (DataColumn.RowData as ORDER_DETAILS);
-                            if (invoiceReceiving != null && !string.IsNullOrEmpty(editText.Text))
+                            ORDER_DETAILS detail = (DataColumn.RowData as ORDER_DETAILS);
+                            if (detail != null && !string.IsNullOrEmpty(editText.Text))
                             {
-                                invoiceReceiving.QTY = double.Parse(editText.Text);
-                                repository.InsertUpdate(invoiceReceiving);
-                                var Order = repository.getOrderHeader().Where(x => x.ORDER_NO == invoiceReceiving.ORDER_NO && x.ORDER_TYPE == invoiceReceiving.ORDER_TYPE).FirstOrDefault();
-                                var sumTotal = repository.GetOrderDetails(Order).Sum(x => x.UPRICE * x.QTY);
+                                detail.QTY = double.Parse(editText.Text);
+                                repository.InsertUpdate(detail);
+                                var header = repository.getOrderHeader().Where(x => x.ORDER_NO == detail.ORDER_NO && x.ORDER_TYPE == detail.ORDER_TYPE).FirstOrDefault();
+                                var sumTotal = repository.GetOrderDetails(header).Sum(x => x.UPRICE * x.QTY);
                                 var totalorder = Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity.FindViewById<TextView>(Resource.Id.TotalAmount);
                                 totalorder.Text = $"المجموع الكلي = {Math.Round(sumTotal,2)}";
                             }
@@ -331,18 +331,18 @@ namespace SampleDemo
             base.OnDraw(canvas);
             if ( DataColumn.RowData.GetType() == typeof(INVENTORY_VOUCHER_D))
             {
-                INVENTORY_VOUCHER_D invoiceReceiving = (DataColumn.RowData as INVENTORY_VOUCHER_D);
-                if (invoiceReceiving != null)
+                INVENTORY_VOUCHER_D detail = (DataColumn.RowData as INVENTORY_VOUCHER_D);
+                if (detail != null)
                 {
-                    DataColumn.CellValue = invoiceReceiving.QTY;
+                    DataColumn.CellValue = detail.QTY;
                 }
             }
             else if (DataColumn.RowData.GetType() == typeof(ORDER_DETAILS))
             {
-                ORDER_DETAILS invoiceReceiving = (DataColumn.RowData as ORDER_DETAILS);
-                if (invoiceReceiving != null)
+                ORDER_DETAILS detail = (DataColumn.RowData as ORDER_DETAILS);
+                if (detail != null)
                 {
-                    DataColumn.CellValue = invoiceReceiving.QTY;
+                    DataColumn.CellValue = detail.QTY;
                 }
             }
             if (DataColumn.CellValue != null && editText.Text != DataColumn.CellValue.ToString())
@@ -370,13 +370,13 @@ namespace SampleDemo
             alert.SetTitle(message);
             alert.SetView(userInput);
 
-            alert.SetPositiveButton("موافق", (see, ess) =>
+            alert.SetPositiveButton("موافق", (senderAlert, args) =>
             {
                 editText.Text = userInput.Text;
                 //Hide the keyboard
                 HideKeyboard(userInput);
             });
-            alert.SetNegativeButton("الغاء", (afk, kfa) =>
+            alert.SetNegativeButton("الغاء", (senderAlert, args) =>
             {
                 HideKeyboard(userInput);
             });
