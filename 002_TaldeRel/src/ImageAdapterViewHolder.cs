@@ -116,10 +116,10 @@ public class ImageAdapterViewHolder : RecyclerView.ViewHolder
 
         // Every stored row is read and then filtered in memory by item ID.
         List<object> data = (new DBRepository()).GetData<STORE_EXP_DATE>().ToList();
-        IEnumerable<STORE_EXP_DATE> items8 = data.Where(x=>((STORE_EXP_DATE)x).ITEM_ID==id).Cast<STORE_EXP_DATE>();
+        IEnumerable<STORE_EXP_DATE> expDates = data.Where(x=>((STORE_EXP_DATE)x).ITEM_ID==id).Cast<STORE_EXP_DATE>();
         // Example: rows (D1, 5), (D1, -5), (D2, 3) give a single grid row (D2, 3), because D1 sums
         // to 0. The query is deferred and runs only when the grid enumerates it.
-        var query = items8.Select(d => new { EXP_QTY = d.EXP_QTY, EXP_DATE = d.EXP_DATE })
+        var query = expDates.Select(d => new { EXP_QTY = d.EXP_QTY, EXP_DATE = d.EXP_DATE })
                             .GroupBy(s => s.EXP_DATE)
                             .Select(g => new { EXP_DATE = g.Key, EXP_QTY = g.Sum(d => d.EXP_QTY) }
                             ).Where(x=>x.EXP_QTY>0);

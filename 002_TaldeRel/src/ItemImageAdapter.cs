@@ -68,7 +68,7 @@ public class ItemImageAdapter : RecyclerView.Adapter
         if (items[position].Selected)
             ((CardView)holder.ItemView).SetCardBackgroundColor((int)Android.Graphics.Color.Green);
         else
-            ((CardView)holder.ItemView).SetCardBackgroundColor((int)Android.Graphics.Color.White); ;
+            ((CardView)holder.ItemView).SetCardBackgroundColor((int)Android.Graphics.Color.White);
         byte[] imageByte = items[position].PICTURE;
         if (imageByte != null)
         {

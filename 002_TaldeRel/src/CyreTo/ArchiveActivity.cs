@@ -63,7 +63,7 @@ namespace CyreTo
                 // Both inventory lists share one permission and differ only in the "kind" extra.
                 imageInventory.Click += h.ImageBarcode_Click;
                 textView8.Click += TextInv1_Click;
-                textView9.Click += TextIn2_Click;
+                textView9.Click += TextInv2_Click;
             }
             else
                 imageInventory.SetColorFilter(Android.Graphics.Color.Argb(250, 200, 200, 200));
@@ -93,7 +93,7 @@ namespace CyreTo
             menuTitle.Text = "الأرشيف";
         }
 
-        private void TextIn2_Click(object sender, System.EventArgs e)
+        private void TextInv2_Click(object sender, System.EventArgs e)
         {
             Intent i = new Intent(this, typeof(VoucherListActivity));
             // VoucherListActivity reads "kind" to choose which voucher list to show. This handler
