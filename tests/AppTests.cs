@@ -18,7 +18,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The app (002) on the device host, each test in a fresh app data folder, against the server
+    /// The app on the device host, each test in a fresh app data folder, against the server
     /// of ServerFixture.
     /// </summary>
     public sealed class AppTests : DeviceTest
