@@ -11,7 +11,6 @@ using Plugin.CurrentActivity;
 using TaldeRel.Data;
 using TaldeRel.Models;
 using Plugin.Geolocator;
-using Plugin.Geolocator.Abstractions;
 using System.Threading.Tasks;
 using Android.Preferences;
 
